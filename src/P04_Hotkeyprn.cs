@@ -1,0 +1,10 @@
+using System;
+using System.Windows.Forms;
+
+namespace DalvoLio
+{
+    // PLACEHOLDER: filled by its own issue.
+    public class P04_Hotkeyprn : Form
+    {
+    }
+}
