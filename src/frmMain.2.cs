@@ -636,7 +636,7 @@ namespace DalvoLio
                 if (Global.Osc2 == "E")
                     BtnKyolYukle_Click(sender, e);
                 if (Global.Osc3 == "E")
-                    BtnBarYukle_Click(sender, e);
+                    AM_CusBarYukle_Click(sender, e);
                 if (Global.Osc4 == "E")
                     AmReklam_Click(sender, e);
 
@@ -1207,7 +1207,7 @@ namespace DalvoLio
                         this.BackgroundImage = new Bitmap(YerReklam);
                     }
                     DateTime DsDosyaTarihi = Convert.ToDateTime(Global.YerDosyaTarihi);
-                    if (Global.BildirimAl == "E")
+                    if (Global.Bildirim == "E")
                     {
                         bool KdeReklamVarmi = WebdeReklamVarmi();
                         if (KdeReklamVarmi)
@@ -1804,7 +1804,7 @@ namespace DalvoLio
             frm1.ShowDialog();
         }
 
-        private void LogKayit(String TrzIpNo)
+        public void LogKayit(String TrzIpNo)
         {
             string Klasor = Path.GetDirectoryName(Application.ExecutablePath) + "\\";
             string LgOku = Klasor + "PluLog.txt";
@@ -2211,9 +2211,9 @@ namespace DalvoLio
                                         if (BarOnEk == ChbUtOnEk.Items[i].ToString())
                                         {
                                             V02 = ChbUtOnEk.Items[i].ToString();
-                                            if (ChbUtTipi.Items[i].ToString() == Global.Msj029)
+                                            if (ChbUtTipi.Items[i].ToString() == Global.Msj034)
                                                 V08 = "4";
-                                            if (ChbUtTipi.Items[i].ToString() == Global.Msj030)
+                                            if (ChbUtTipi.Items[i].ToString() == Global.Msj035)
                                                 V08 = "10";
                                             V09 = ChbUtBarNo.Items[i].ToString();
                                             V11 = ChbUtEtNo.Items[i].ToString();
@@ -2330,6 +2330,7 @@ namespace DalvoLio
             trn1.Commit();
             cnn1.Close();
             Pb.Visible = false;
+            Global.HatasizPluSayisi = Global.PLUSayisi;
 
             // Hata.txt is rewritten with the rejected lines, or deleted when there are none, so it
             // always describes the last import.

@@ -123,6 +123,8 @@ namespace DalvoLio
             this.ScalesIpNo.Name = "ScalesIpNo";
             this.ScalesIpNo.Size = new System.Drawing.Size(35, 18);
             this.ScalesIpNo.Text = "Yok";
+            this.ScalesIpNo.DoubleClickEnabled = true;
+            this.ScalesIpNo.DoubleClick += new System.EventHandler(this.ScalesIpNo_DoubleClick);
             // 
             // LbDurum
             // 
