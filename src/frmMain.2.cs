@@ -2342,9 +2342,9 @@ namespace DalvoLio
                     frmMain fr = (frmMain)Application.OpenForms["frmMain"];
                     fr.LbDurum.Visible = true;
                     fr.LbIslem.Visible = true;
-                    fr.LbIslem.Text = ScaleIP + Global.Msj043 + Convert.ToInt32(Global.AktPluSayisi) + Global.Msj044 + Convert.ToInt32(Global.HataliPluSayisi) + Global.Msj047;
+                    fr.LbIslem.Text = ScaleIP + Global.Msj045 + Convert.ToInt32(Global.AktPluSayisi) + Global.Msj046 + Convert.ToInt32(Global.HataliPluSayisi) + Global.Msj049;
                     if (Global.LogK == "E")
-                        LogKaydet(ScaleIP + Global.Msj043 + Convert.ToInt32(Global.AktPluSayisi) + Global.Msj044 + Convert.ToInt32(Global.HataliPluSayisi) + Global.Msj047);
+                        LogKaydet(ScaleIP + Global.Msj045 + Convert.ToInt32(Global.AktPluSayisi) + Global.Msj046 + Convert.ToInt32(Global.HataliPluSayisi) + Global.Msj049);
                 }
                 //-------
                 string Klasor2 = Path.GetDirectoryName(Application.ExecutablePath) + "\\";
@@ -2366,9 +2366,9 @@ namespace DalvoLio
                     fr.LbIslem.Visible = true;
                     fr.LbIslem.BackColor = Color.Yellow;
                     fr.LbIslem.ForeColor = Color.Black;
-                    fr.LbIslem.Text = ScaleIP + Global.Msj043 + Convert.ToInt32(Global.AktPluSayisi) + Global.Msj044;
+                    fr.LbIslem.Text = ScaleIP + Global.Msj045 + Convert.ToInt32(Global.AktPluSayisi) + Global.Msj046;
                     if (Global.LogK == "E")
-                        LogKaydet(ScaleIP + Global.Msj043 + Convert.ToInt32(Global.AktPluSayisi) + Global.Msj044);
+                        LogKaydet(ScaleIP + Global.Msj045 + Convert.ToInt32(Global.AktPluSayisi) + Global.Msj046);
                 }
                 //------------
                 string PRapor2 = Path.GetDirectoryName(Application.ExecutablePath) + "\\" + "Hata.txt";
