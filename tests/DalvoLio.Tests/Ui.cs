@@ -34,6 +34,7 @@ namespace DalvoLio.Tests
                 var ready = new ManualResetEvent(false);
                 var t = new Thread(() =>
                 {
+                    Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
                     pump = new Form { ShowInTaskbar = false };
                     IntPtr h = pump.Handle;
                     timer = new System.Windows.Forms.Timer { Interval = 50 };
@@ -45,6 +46,8 @@ namespace DalvoLio.Tests
                 t.IsBackground = true;
                 t.Start();
                 ready.WaitOne();
+                // Forms left open would be finalized after the display is gone, which Mono's X11 driver does not survive.
+                AppDomain.CurrentDomain.ProcessExit += (s, e) => Run(() => { foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose(); });
             }
             Exception err = null;
             pump.Invoke((MethodInvoker)(() => { try { a(); } catch (Exception e) { err = e; } }));
