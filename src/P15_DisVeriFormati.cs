@@ -1,10 +1,16 @@
 using System;
-using System.Windows.Forms;
 
 namespace DalvoLio
 {
-    // PLACEHOLDER: filled by its own issue.
-    public class P15_DisVeriFormati : Form
+    /// <summary>
+    /// Dış veri dosyasının düzeni (DisVeriAyari.xml). Yalnızca kaydeder; PLU yüklemesi
+    /// (BtnPluYukle_Click) her çalışmada dosyayı yeniden okuduğundan değişiklik hemen geçerlidir.
+    /// </summary>
+    public class P15_DisVeriFormati : AyarFormu
     {
+        public P15_DisVeriFormati() : base(Global.DisVeriAyarDosyasi, "P15_Messages")
+        {
+            this.Name = "P15_DisVeriFormati";
+        }
     }
 }
