@@ -971,6 +971,8 @@ namespace DalvoLio
         /// </summary>
         private void BtnYazdir_Click(object sender, EventArgs e)
         {
+            // Tek tuş atama/silme LbHAdi'yi güncellemez; baskı güncel tuşları tablodan okur.
+            HotKeyAl(CbTerID.Items[CbTerAdi.SelectedIndex].ToString());
             TbTasarim.Text = "";
 
             System.IO.StreamReader F;
@@ -1004,7 +1006,7 @@ namespace DalvoLio
             int TxtRows = System.IO.File.ReadLines(FileName2).Count();
             string Path2 = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + "\\Hotkey.htm";
 
-            System.IO.FileStream fs = new System.IO.FileStream(Path2, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Write);
+            System.IO.FileStream fs = new System.IO.FileStream(Path2, System.IO.FileMode.Create, System.IO.FileAccess.Write);
             System.IO.StreamWriter sw = new System.IO.StreamWriter(fs);
 
 
@@ -1310,7 +1312,8 @@ namespace DalvoLio
             for (int i = 0; i < CbTerAdi.Items.Count; i++)
             {
                 OtoHotkey_Olustur(CbTerID.Items[i].ToString(), CbTerAdi.Items[i].ToString());
-                HotKeyAl(CbTerID.Items[i].ToString());
+                // Izgara son doldurulan teraziyi değil seçili teraziyi gösterir.
+                HotKeyAl(CbTerID.Items[CbTerAdi.SelectedIndex].ToString());
             }
         }
 
