@@ -21,6 +21,7 @@ namespace DalvoLio
         private System.Windows.Forms.ToolStripButton BtnKaydet;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator9;
         private System.Windows.Forms.ToolStripButton BtnKapat;
+        private System.Windows.Forms.ToolStripButton BtnSil;
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.ComboBox CbAktifmi;
         private System.Windows.Forms.Label L5;
@@ -600,6 +601,7 @@ namespace DalvoLio
             L5.Text = Global.Msj006;
             BtnKaydet.Text = Global.Msj007;
             BtnKapat.Text = Global.Msj010;
+            BtnSil.Text = Global.Msj009;
 
             // Item order sets the stored value: Msj013 is index 0 and Msj014 is index 1. That
             // index is what gets saved as AKTIFMI.
@@ -653,6 +655,7 @@ namespace DalvoLio
             this.BtnKaydet = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator9 = new System.Windows.Forms.ToolStripSeparator();
             this.BtnKapat = new System.Windows.Forms.ToolStripButton();
+            this.BtnSil = new System.Windows.Forms.ToolStripButton();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.BtnTemizle = new System.Windows.Forms.Button();
             this.BtnDosyaAc = new System.Windows.Forms.Button();
@@ -680,6 +683,7 @@ namespace DalvoLio
             this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.BtnKaydet,
             this.toolStripSeparator9,
+            this.BtnSil,
             this.BtnKapat});
             this.toolStrip1.Location = new System.Drawing.Point(0, 179);
             this.toolStrip1.Name = "toolStrip1";
@@ -715,6 +719,14 @@ namespace DalvoLio
             this.BtnKapat.Size = new System.Drawing.Size(32, 39);
             this.BtnKapat.Text = "Kapat";
             this.BtnKapat.Click += new System.EventHandler(this.BtnKapat_Click);
+            // 
+            // BtnSil
+            // 
+            this.BtnSil.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.BtnSil.Name = "BtnSil";
+            this.BtnSil.Size = new System.Drawing.Size(40, 39);
+            this.BtnSil.Text = "Sil";
+            this.BtnSil.Click += new System.EventHandler(this.BtnSil_Click);
             // 
             // groupBox1
             // 
