@@ -1691,7 +1691,9 @@ namespace DalvoLio
 
         private void AM_ProgCikis_Click(object sender, EventArgs e)
         {
-            Application.Exit();
+            // Closing the main form ends the program; under Mono Application.Exit skipped
+            // FormClosed, so the close log row and AclasSDK_Finalize never ran.
+            Close();
         }
 
         /// <summary>
@@ -1795,7 +1797,9 @@ namespace DalvoLio
         }
         private void BtnKapat_Click(object sender, EventArgs e)
         {
-            Application.Exit();
+            // Closing the main form ends the program; under Mono Application.Exit skipped
+            // FormClosed, so the close log row and AclasSDK_Finalize never ran.
+            Close();
         }
 
         private void BtnFormat_Click(object sender, EventArgs e)
