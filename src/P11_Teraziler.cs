@@ -78,8 +78,10 @@ namespace DalvoLio
         /// </summary>
         private void Kart_Ac()
         {
-            P10_TeraziKarti frm1 = new P10_TeraziKarti();
-            DialogResult Sonuc = frm1.ShowDialog();
+            DialogResult Sonuc;
+            // ShowDialog ile açılan form kapanınca kendiliğinden atılmaz; burada atılır.
+            using (P10_TeraziKarti frm1 = new P10_TeraziKarti())
+                Sonuc = frm1.ShowDialog();
             Dil_Ayarlari_Al();
             if (Sonuc == DialogResult.OK) Listele();
         }
