@@ -79,22 +79,22 @@ namespace DalvoLio
         }
 
         /// <summary>
-        /// Değerler bellekteki belgeye yazılır, çalışan programa uygulanır ve dosya kaydedilir.
+        /// Değerler bellekteki belgeye yazılır, dosya kaydedilir ve çalışan programa uygulanır.
         /// </summary>
         private void BtnTamam_Click(object sender, EventArgs e)
         {
             Dg1.EndEdit();
             foreach (DataGridViewRow Satir in Dg1.Rows)
                 ((XmlElement)Satir.Tag).InnerText = Convert.ToString(Satir.Cells[1].Value);
-            Uygula(xAyar.DocumentElement);
             xAyar.Save(AyarDosyasi);
+            Uygula();
             this.DialogResult = DialogResult.OK;
         }
 
         /// <summary>
-        /// Kaydetmeden önce çağrılır; türeyen form değerleri çalışan programa uygular.
+        /// Kaydettikten sonra çağrılır; türeyen form kaydedilen değerleri çalışan programa uygular.
         /// </summary>
-        protected virtual void Uygula(XmlElement Ayarlar)
+        protected virtual void Uygula()
         {
         }
 

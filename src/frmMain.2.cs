@@ -289,7 +289,7 @@ namespace DalvoLio
         /// characters, which frmMain_Load matches against six codes, and a shorter value throws.
         /// OtoHotkey must be an integer, and PluToHotkey handles only 0, 1 and 2.
         /// </summary>
-        private void GenelAyarlari_Al()
+        internal void GenelAyarlari_Al()
         {
             XmlDocument xDoc = new XmlDocument();
             xDoc.Load("GenelAyar.xml");

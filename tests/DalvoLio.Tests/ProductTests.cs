@@ -21,36 +21,22 @@ namespace DalvoLio.Tests
             return p;
         }
 
-        static Exception err;
-
         /// <summary>
         /// Queues a card answer that fills the boxes given (null leaves one as it is), saves and, if a
-        /// check kept the card open, closes it. Mono's timer does not tick inside its own Tick, so
-        /// this runs from the card's own message loop where the card's message boxes get answered.
+        /// check kept the card open, closes it.
         /// </summary>
         static void Card(string code, string barcode, string name, string price, string name2 = null)
         {
-            Ui.Answer(f =>
+            Ui.Answer(Ui.Later(f =>
             {
-                f.BeginInvoke((MethodInvoker)(() =>
-                {
-                    try
-                    {
-                        if (code != null) Ui.Get<TextBox>(f, "Pb00").Text = code;
-                        if (barcode != null) Ui.Get<TextBox>(f, "Pb01").Text = barcode;
-                        if (name != null) Ui.Get<TextBox>(f, "Pb04").Text = name;
-                        if (price != null) Ui.Get<TextBox>(f, "Pb07").Text = price.Replace(",", Global.WinOndalik);
-                        if (name2 != null) Ui.Get<TextBox>(f, "Pb05").Text = name2;
-                        Ui.Get<ToolStripButton>(f, "BtnKaydet").PerformClick();
-                    }
-                    catch (Exception e) { err = err ?? e; }
-                    finally { if (f.DialogResult != DialogResult.OK) Ui.Get<ToolStripButton>(f, "BtnKapat").PerformClick(); }
-                }));
-                return true;
-            });
+                if (code != null) Ui.Get<TextBox>(f, "Pb00").Text = code;
+                if (barcode != null) Ui.Get<TextBox>(f, "Pb01").Text = barcode;
+                if (name != null) Ui.Get<TextBox>(f, "Pb04").Text = name;
+                if (price != null) Ui.Get<TextBox>(f, "Pb07").Text = price.Replace(",", Global.WinOndalik);
+                if (name2 != null) Ui.Get<TextBox>(f, "Pb05").Text = name2;
+                Ui.Get<ToolStripButton>(f, "BtnKaydet").PerformClick();
+            }, f => { if (f.DialogResult != DialogResult.OK) Ui.Get<ToolStripButton>(f, "BtnKapat").PerformClick(); }));
         }
-
-        static void Done() { var e = err; err = null; if (e != null) throw new Exception("in the card", e); }
 
         static string[] Rows(P14_Urunler p) =>
             Ui.Get<ListView>(p, "LvUrunler").Items.Cast<ListViewItem>()
@@ -77,7 +63,7 @@ namespace DalvoLio.Tests
             Assert.Equal(new[] { "2|5|2700005|Yeşil Elma|Amasya|12.50|4|150|1", "2|6|2700006|Armut||7|4|150|1" },
                 Ui.Sql("SELECT TeraziID||'|'||ID||'|'||ItemCode||'|'||Name1||'|'||Name2||'|'||Price||'|'||UnitID||'|'||BarcodeType1||'|'||Label1ID FROM PLUTbl ORDER BY ID"));
             Assert.Empty(Ui.Messages);
-            Done();
+            Ui.Done();
         }
 
         [Fact]
@@ -114,7 +100,7 @@ namespace DalvoLio.Tests
             string kod = "Uyarı: Bu PLU Kodu Bu Terazide Zaten Kayıtlı.", barkod = "Uyarı: Bu Barkod Kodu Bu Terazide Zaten Kayıtlı.";
             Assert.Equal(new[] { "Uyarı: PLU Kodu Girmelisiniz.", "Uyarı: Barkod Kodu Girmelisiniz.", "Uyarı: Ürün Adı (Adı-1) Girmelisiniz.",
                 "Uyarı: Fiyat Girmelisiniz.", kod, barkod, kod, barkod, "Uyarı: Düzeltilecek Ürünü Seçmelisiniz." }, Ui.Messages);
-            Done();
+            Ui.Done();
             Assert.Equal(new[] { "1|5|2700005", "1|6|2700006" }, Ui.Sql("SELECT TeraziID||'|'||ID||'|'||ItemCode FROM PLUTbl ORDER BY ID"));
         }
     }

@@ -8,31 +8,10 @@ namespace DalvoLio.Tests
     /// <summary>Teraziler (P11) with the scale card (P10), and Terazi Gruplari (P16).</summary>
     public class ScaleTests
     {
-        static Exception err;
-
-        /// <summary>
-        /// Mono's timer does not tick again inside its own Tick, so a form answered there could not
-        /// have its own modals answered: the answer runs from the form's message loop instead,
-        /// keeps its first failure for Done and always ends with close.
-        /// </summary>
-        static Func<Form, bool> Later(Action<Form> act, Action<Form> close)
-        {
-            return f =>
-            {
-                f.BeginInvoke((MethodInvoker)(() =>
-                {
-                    try { act(f); } catch (Exception e) { err = err ?? e; } finally { close(f); }
-                }));
-                return true;
-            };
-        }
-
-        static void Done() { var e = err; err = null; if (e != null) throw new Exception("in an answer", e); }
-
         /// <summary>Answers the scale card: fills what is given, presses a tool strip button, closes it if still open.</summary>
         static Func<Form, bool> Card(string name, string ip, string button = "BtnKaydet", Action<Form> more = null)
         {
-            return Later(f =>
+            return Ui.Later(f =>
             {
                 if (name != null) Ui.Get<TextBox>(f, "TeraziAdi").Text = name;
                 if (ip != null) Ui.Get<TextBox>(f, "TeraziNo").Text = ip;
@@ -46,10 +25,10 @@ namespace DalvoLio.Tests
         {
             Ui.Run(() =>
             {
-                Ui.Answer(Later(act, f => Ui.Click(f, "Kapat")));
+                Ui.Answer(Ui.Later(act, f => Ui.Click(f, "Kapat")));
                 Ui.Handler(main, handler);
             });
-            Done();
+            Ui.Done();
         }
 
         static void Scales(frmMain main, Action<Form> act) { Open(main, "AmTeraziler_Click", act); }
@@ -155,7 +134,7 @@ namespace DalvoLio.Tests
             var f = Ui.Main();
             Scales(f, p =>
             {
-                Ui.Answer(Later(c =>
+                Ui.Answer(Ui.Later(c =>
                 {
                     foreach (var a in new[] { new[] { "", "10.0.0.9" }, new[] { "Kasa", "10.0.1" }, new[] { "Kasa", "10.0.0.1" } })
                     {

@@ -72,6 +72,28 @@ namespace DalvoLio.Tests
             if (answers.Count == 0) timer.Stop();
         }
 
+        static Exception laterError;
+
+        /// <summary>
+        /// Mono's timer does not tick again inside its own Tick, so a form answered there could not
+        /// have its own modals answered: the answer runs from the form's message loop instead,
+        /// keeps its first failure for Done and always ends with close.
+        /// </summary>
+        public static Func<Form, bool> Later(Action<Form> act, Action<Form> close)
+        {
+            return f =>
+            {
+                f.BeginInvoke((MethodInvoker)(() =>
+                {
+                    try { act(f); } catch (Exception e) { laterError = laterError ?? e; } finally { close(f); }
+                }));
+                return true;
+            };
+        }
+
+        /// <summary>Throws the first failure of a Later answer.</summary>
+        public static void Done() { var e = laterError; laterError = null; if (e != null) throw new Exception("in an answer", e); }
+
         public static bool Click(Control root, string text)
         {
             foreach (Control c in All(root))
