@@ -79,19 +79,17 @@ namespace DalvoLio
         }
 
         /// <summary>
-        /// Tek değerli sorgu; MAX boş tabloda NULL döner, o da boş metin olarak okunur.
+        /// MAX(ID)+1; MAX boş tabloda NULL döner, o da boş metin olarak okunur ve 1 verir.
         /// </summary>
-        private string Deger_Al(string Sql, string Ad, int ID)
+        private int YeniGrupID()
         {
             OkuBaglanti_Ac();
             cmd1.Connection = cnn1;
             cmd1.Parameters.Clear();
-            cmd1.CommandText = Sql;
-            cmd1.Parameters.AddWithValue("@ad", Ad);
-            cmd1.Parameters.AddWithValue("@id", ID);
-            string Sonuc = Convert.ToString(cmd1.ExecuteScalar());
+            cmd1.CommandText = "SELECT MAX(ID) FROM TeraziGrupTbl";
+            string Son = Convert.ToString(cmd1.ExecuteScalar());
             cnn1.Close();
-            return Sonuc;
+            return Son.Length == 0 ? 1 : Convert.ToInt32(Son) + 1;
         }
 
         private void Yaz(string Sql, string Ad, int ID)
@@ -139,9 +137,7 @@ namespace DalvoLio
             }
             if (SecID == 0)
             {
-                string Son = Deger_Al("SELECT MAX(ID) FROM TeraziGrupTbl", Ad, 0);
-                int YeniID = Son.Length == 0 ? 1 : Convert.ToInt32(Son) + 1;
-                Yaz("INSERT INTO TeraziGrupTbl (ID, TERGRUPADI, AKTIFMI) VALUES(@id,@ad,@akt)", Ad, YeniID);
+                Yaz("INSERT INTO TeraziGrupTbl (ID, TERGRUPADI, AKTIFMI) VALUES(@id,@ad,@akt)", Ad, YeniGrupID());
             }
             else Yaz("UPDATE TeraziGrupTbl SET TERGRUPADI=@ad, AKTIFMI=@akt WHERE ID=@id", Ad, SecID);
             Listele();
