@@ -1197,7 +1197,7 @@ namespace DalvoLio
                     Global.YerDosyaTarihi = "01.01.2000 00:00:00";
                     Global.RDAlindi = "0";
 
-                    String YerReklam = Path.GetDirectoryName(Application.ExecutablePath) + "\\" + "Reklam.png";
+                    String YerReklam = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Reklam.png");
                     if (File.Exists(YerReklam))
                     {
                         FileInfo DsFileInfo = new FileInfo(YerReklam);

@@ -1,3 +1,6 @@
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Windows.Forms;
 using Xunit;
 
@@ -18,6 +21,20 @@ namespace DalvoLio.Tests
                 Assert.Equal("İşlemler", Global.Msj001);
             });
             Assert.Equal(new[] { Global.Msj042 }, Ui.Sql("SELECT Islem FROM LogTbl"));
+        }
+
+        [Fact]
+        public void AReklamPngBesideTheProgramIsTheMainWindowsBackground()
+        {
+            Ui.Reset();
+            string png = Path.Combine(Ui.Dir, "Reklam.png");
+            using (var b = new Bitmap(160, 100)) b.Save(png, ImageFormat.Png);
+            try
+            {
+                var f = Ui.Main();
+                Ui.Run(() => Assert.Equal(new Size(160, 100), f.BackgroundImage.Size));
+            }
+            finally { File.Delete(png); }
         }
     }
 }

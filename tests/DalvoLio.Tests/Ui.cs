@@ -39,6 +39,8 @@ namespace DalvoLio.Tests
                     IntPtr h = pump.Handle;
                     timer = new System.Windows.Forms.Timer { Interval = 50 };
                     timer.Tick += Tick;
+                    // An error in a window's message handler fails the test instead of opening Mono's error dialog.
+                    Application.ThreadException += (s, e) => laterError = laterError ?? e.Exception;
                     ready.Set();
                     Application.Run();
                 });
@@ -53,11 +55,15 @@ namespace DalvoLio.Tests
             pump.Invoke((MethodInvoker)(() => { try { a(); } catch (Exception e) { err = e; } }));
             if (err is TargetInvocationException && err.InnerException != null) err = err.InnerException;
             if (err != null) ExceptionDispatchInfo.Capture(err).Throw();
+            Done();
         }
 
         /// <summary>The next modal form that opens is handed to act; answers are used in order.</summary>
         public static void Answer(Func<Form, bool> act) { answers.Enqueue(act); timer.Start(); }
         public static void Answer(params string[] buttons) { foreach (var b in buttons) Answer(f => Click(f, b)); }
+
+        /// <summary>Drops the answers that no modal form took.</summary>
+        public static void Forget() { answers.Clear(); timer.Stop(); }
 
         static void Tick(object s, EventArgs e)
         {
@@ -128,6 +134,7 @@ namespace DalvoLio.Tests
         /// <summary>Empties the tables, puts back the shipped data files and removes the stand-in scales.</summary>
         public static void Reset()
         {
+            laterError = null;
             Run(() =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != pump).ToList()) f.Close();
