@@ -1856,6 +1856,7 @@ namespace DalvoLio
             {
                 Dil_Ayarlari_Al();
                 Aktif_Terazileri_Al();
+                Durum_Kontrolu();
             }
         }
 

@@ -41,12 +41,22 @@ namespace DalvoLio.Tests
 
         static string Status(frmMain f) { string s = null; Ui.Run(() => s = Ui.Get<ToolStripStatusLabel>(f, "ScalesIpNo").Text); return s; }
 
+        /// <summary>The distinct Enabled states of the scale commands of İşlemler and the tool strip.</summary>
+        static string Commands(frmMain f)
+        {
+            string s = null;
+            Ui.Run(() => s = string.Join(",", new[] { "AmPluYukle", "AmKisayolYukle", "AmBarYukle", "AmReklam", "AmPLUSil", "BtnPluYukle", "BtnKyolYukle" }
+                .Select(n => Ui.Get<ToolStripItem>(f, n).Enabled).Distinct()));
+            return s;
+        }
+
         [Fact]
         public void AddingTwoScalesGivesEachItsRowAndHotkeySlotsAndTheStatusBarCountsThem()
         {
             Ui.Reset();
             var f = Ui.Main();
             Assert.Equal("Yok", Status(f));
+            Assert.Equal("False", Commands(f));
             Scales(f, p =>
             {
                 Ui.Answer(Card("Kasa 1", "10.0.0.1")); Ui.Click(p, "Yeni");
@@ -58,6 +68,7 @@ namespace DalvoLio.Tests
             Assert.Equal(new[] { "1|224|1|224", "2|224|1|224" },
                 Ui.Sql("SELECT TeraziID||'|'||COUNT(*)||'|'||MIN(SiraNo)||'|'||MAX(SiraNo) FROM HotkeyTbl GROUP BY TeraziID"));
             Assert.Equal("2 Terazi", Status(f));
+            Assert.Equal("True", Commands(f));
         }
 
         [Fact]
