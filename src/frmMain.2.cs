@@ -2864,6 +2864,9 @@ namespace DalvoLio
             // The layout is reloaded before importing, so format changes saved in the dialog take
             // effect without a restart.
             DisVeri_Ayarlari_Al();
+            // A scale choice made for another command leaves only the chosen scales in
+            // ChbTeraziID and ChbTeraziIP, so every active scale is read again with its data file.
+            Aktif_Terazileri_Al();
             //---------------------
             LbDurum.Text = Global.Msj029;
             LbIslem.Text = "";

@@ -78,6 +78,33 @@ namespace DalvoLio.Tests
         }
 
         [Fact]
+        public void AfterAScaleChoiceForPluDeleteEveryActiveScaleGetsItsOwnFile()
+        {
+            Ui.Reset();
+            Ui.Setting("GenelAyar.xml", "TeraziSecimi", "E");
+            Ui.Sql("INSERT INTO TeraziGrupTbl VALUES(1,'Reyon','0')");
+            Ui.Scale(1, "10.0.2.1", DataFile("veri50.txt", "PLU;Barkod;Adi;Fiyat", "1;2700001;Domates;1250"), group: "1");
+            Ui.Scale(2, "10.0.2.2", DataFile("veri51.txt", "PLU;Barkod;Adi;Fiyat", "4;2700004;Kiyma;9900"), group: "1");
+            var f = Ui.Main();
+            Ui.Run(() =>
+            {
+                Ui.Answer("Yes");
+                Ui.Answer(d =>
+                {
+                    Ui.Get<TreeView>(d, "Tv1").Nodes[0].Nodes[0].Checked = false;
+                    Ui.Get<Button>(d, "BtnTamam").PerformClick();
+                    return true;
+                });
+                Ui.Handler(f, "AM_PLUSil_Click");
+            });
+            LoadPlus(f);
+
+            Assert.Equal(new[] { "1:Domates", "2:Kiyma" }, Ui.Sql("SELECT TeraziID || ':' || Name1 FROM PLUTbl ORDER BY TeraziID"));
+            Assert.Contains("\tDomates\t", File.ReadAllText(Path.Combine(Ui.Scales, "10.0.2.1", "PLU.txt")));
+            Assert.Contains("\tKiyma\t", File.ReadAllText(Path.Combine(Ui.Scales, "10.0.2.2", "PLU.txt")));
+        }
+
+        [Fact]
         public void ScalesWithoutDataFileWithMissingFileOrNotAnsweringGetRedStatusAndLogRows()
         {
             Ui.Reset();
