@@ -79,7 +79,7 @@ namespace DalvoLio.Tests
                 Ui.Handler(f, "Hakkinda_Click");
             });
             Assert.Equal("DalvoLio", name);
-            Assert.Equal("Sürüm : 1.0.0.0", version);
+            Assert.Equal("Sürüm : 4.0.0.0", version);
             Assert.True(about is P01_About && !about.Visible);
         }
     }
