@@ -77,6 +77,8 @@ namespace DalvoLio
         private string SqlKomutu2;
        
         private int SiraNo;
+        // Son fare basışı sağ tuşla mı (dataGridView1/2_MouseDown yazar, CellClick okur).
+        private bool SagTik;
 
 
 
@@ -851,14 +853,17 @@ namespace DalvoLio
             }
         }
 
+        // Sağ tık da CellClick verir: ürün listesi yalnız sol tıkta açılır, sağ tıkta menü açılır.
         private void dataGridView1_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            UrunSec1();
+            if (!SagTik)
+                UrunSec1();
         }
 
         private void dataGridView2_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            UrunSec2();
+            if (!SagTik)
+                UrunSec2();
         }
 
         private void BtnTemizle_Click(object sender, EventArgs e)
@@ -872,6 +877,7 @@ namespace DalvoLio
         /// </summary>
         private void dataGridView1_MouseDown(object sender, MouseEventArgs e)
         {
+            SagTik = e.Button == MouseButtons.Right;
             if (e.Button == MouseButtons.Right)
             {
                 DataGridView.HitTestInfo hitTestInfo =dataGridView1.HitTest(e.X, e.Y);
@@ -921,6 +927,7 @@ namespace DalvoLio
 
         private void dataGridView2_MouseDown(object sender, MouseEventArgs e)
         {
+            SagTik = e.Button == MouseButtons.Right;
             if (e.Button == MouseButtons.Right)
             {
          

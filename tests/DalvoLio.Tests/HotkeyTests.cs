@@ -45,13 +45,19 @@ namespace DalvoLio.Tests
             Ui.Call(h, grid + "_CellClick", g, new DataGridViewCellEventArgs(col, row));
         }
 
-        /// <summary>Right-clicks a page 1 key and chooses the menu's delete item.</summary>
+        /// <summary>Right-clicks a page 1 key through the grid's mouse events (no picker may open) and
+        /// chooses the menu's delete item.</summary>
         static void RightClickDelete(P03_Hotkey h, int col, int row)
         {
             var g = Ui.Get<DataGridView>(h, "dataGridView1");
             var r = g.GetCellDisplayRectangle(col, row, false);
-            Ui.Call(h, "dataGridView1_MouseDown", g, new MouseEventArgs(MouseButtons.Right, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0));
-            Ui.Handler(h, "SMenu1Sil_Click");
+            var click = new MouseEventArgs(MouseButtons.Right, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+            Form picker = null;
+            Ui.Answer(f => { picker = f; return Ui.Click(f, "Kapat"); });
+            foreach (var m in new[] { "OnMouseDown", "OnMouseClick", "OnMouseUp" }) Ui.Call(g, m, click);
+            Assert.Null(picker);
+            Ui.Forget();
+            Ui.Get<ToolStripMenuItem>(h, "SMenu1Sil").PerformClick();
         }
 
         [Fact]

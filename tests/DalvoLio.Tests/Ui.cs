@@ -97,7 +97,7 @@ namespace DalvoLio.Tests
             };
         }
 
-        /// <summary>Throws the first failure of a Later answer.</summary>
+        /// <summary>Throws the first failure of a Later answer or a message handler.</summary>
         public static void Done() { var e = laterError; laterError = null; if (e != null) throw new Exception("in an answer", e); }
 
         public static bool Click(Control root, string text)
