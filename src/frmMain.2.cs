@@ -1127,6 +1127,7 @@ namespace DalvoLio
                 System.Net.WebRequest Istek = System.Net.WebRequest.Create(Link);
 
                 System.Net.WebResponse Cevap = Istek.GetResponse();
+                Cevap.Close();
 
             }
 
@@ -1220,10 +1221,10 @@ namespace DalvoLio
                             HttpWebResponse response = (HttpWebResponse)request.GetResponse();
                             Global.WebDosyaTarihi = response.LastModified.ToString();
                             Global.WebDosyaBoyutu = response.ContentLength.ToString();
-                            if (Convert.ToInt32(Global.WebDosyaBoyutu) == 0) return;
                             response.Close();
                             DateTime WbDosyaTarihi = Convert.ToDateTime(Global.WebDosyaTarihi);
-                            if (WbDosyaTarihi > DsDosyaTarihi)
+                            // An empty web copy is not downloaded; the start goes on as usual.
+                            if (Convert.ToInt32(Global.WebDosyaBoyutu) != 0 && WbDosyaTarihi > DsDosyaTarihi)
                             {
                                 Global.RDAlindi = "1";
                                 if (File.Exists(Global.AdwFile1))
