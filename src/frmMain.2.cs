@@ -372,6 +372,7 @@ namespace DalvoLio
                 Global.F01V = x["F01V"].InnerText;
                 Global.F01B = x["F01B"].InnerText;
                 Global.F01A = x["F01A"].InnerText;
+                Global.F01O = x["F01O"].InnerText;
                 if (Global.F01S == "-") Global.F01S = "";
                 if (Global.F01B == "-") Global.F01B = "";
                 if (Global.F01A == "-") Global.F01A = "";
@@ -2720,6 +2721,8 @@ namespace DalvoLio
                 fr.LbIslem.ForeColor = Color.Black;
                 if (Global.DilDosyasi == Global.DilTR)
                     Global.Mesaj = ScaleIP + Global.Msj045 + Convert.ToInt32(Global.AktPluSayisi) + Global.Msj046;
+                if (Global.DilDosyasi == Global.DilEN)
+                    Global.Mesaj = Convert.ToInt32(Global.AktPluSayisi) + Global.Msj046 + Global.Msj045 + ScaleIP;
                 fr.LbIslem.Text = Global.Mesaj;
                 if (Global.LogK == "E")
                     LogKaydet(Global.Mesaj);
@@ -2808,12 +2811,19 @@ namespace DalvoLio
                 LbIslem.Visible = true;
                 uint addr = MakeHostToDWord(TrzIP);
                 TASSDKDeviceInfo DeviceInfo = new TASSDKDeviceInfo();
-                if (AclasSDK_GetDevicesInfo(addr, 0, 0, ref DeviceInfo))
+                bool Basarili = AclasSDK_GetDevicesInfo(addr, 0, 0, ref DeviceInfo);
+                if (Basarili)
                 {
                     TASSDKOnProgressEvent OnProgress = new TASSDKOnProgressEvent(OnProgressEvent);
                     //download
                     System.Windows.Forms.Application.DoEvents();
                     AclasSDK_WaitForTask(AclasSDK_ExecTaskA(DeviceInfo.Addr, DeviceInfo.Port, DeviceInfo.ProtocolType, ASSDK_ProcType_Down, ASSDK_DataType_PLU, TxtDosya, OnProgress, null));
+                    // The SDK calls OnProgress until the task ends, so it must not be collected before.
+                    GC.KeepAlive(OnProgress);
+                    Basarili = AclasSDK_GetLastTaskError() == ASSDK_Err_Success;
+                }
+                if (Basarili)
+                {
                     LbIslem.BackColor = Color.Khaki;
                     LbIslem.ForeColor = Color.Black;
                     if (Global.DilDosyasi == Global.DilTR)

@@ -53,7 +53,7 @@ namespace DalvoLio.Tests
             foreach (var s in new[] { "Separator:0", "BasdanAtla:0", "KrsH:3", "F00V:H", "F00B:1", "F00A:4", "F01V:H", "F01B:5", "F01A:7",
                                       "F04V:H", "F04B:12", "F04A:15", "F07B:27", "F07A:6" })
                 Ui.Setting("DisVeriAyari.xml", s.Split(':')[0], s.Split(':')[1]);
-            Ui.Scale(1, "10.0.0.8", DataFile("sabit.txt", "00012800001Ekmek          012500", "00039900003Tuz            000750", "kisa"));
+            Ui.Scale(1, "10.0.0.8", DataFile("sabit.txt", "00012800001Ekmek          012500", "00039900003Tuz            000750", "kisa", "00059900005Su"));
             var f = Ui.Main();
             LoadPlus(f);
 
@@ -61,6 +61,7 @@ namespace DalvoLio.Tests
             Assert.Equal(new[] { "9900003", "Tuz", "0.750", "4", "150" }, Row("3"));
             Assert.Equal(3, File.ReadAllLines(Path.Combine(Ui.Scales, "10.0.0.8", "PLU.txt")).Length);
             Assert.Contains("kisa", File.ReadAllText(Path.Combine(Ui.Dir, "Hata.txt")));
+            Assert.Contains(Global.Msj067 + "00059900005Su", File.ReadAllText(Path.Combine(Ui.Dir, "Hata.txt")));
         }
 
         [Fact]
@@ -69,12 +70,33 @@ namespace DalvoLio.Tests
             Ui.Reset();
             Ui.Setting("DisVeriAyari.xml", "Separator", "2");
             Ui.Setting("DisVeriAyari.xml", "KrsH", "0");
+            Ui.Setting("GenelAyar.xml", "Language", "EN");
+            Ui.Setting("UrunTipleri.xml", "Tip", "Weighed");
             Ui.Scale(1, "10.0.0.9", DataFile("tab.txt", "PLU\tBarkod\tAdi\tFiyat", "5\t2700005\tPeynir\t89.9"));
             var f = Ui.Main();
             LoadPlus(f);
 
             Assert.Equal(new[] { "2700005", "Peynir", "89.9", "4", "150" }, Row("5"));
             Assert.False(File.Exists(Path.Combine(Ui.Dir, "Hata.txt")));
+            Assert.Contains("1 records read for scale 10.0.0.9", Ui.Sql("SELECT Islem FROM LogTbl"));
+        }
+
+        [Fact]
+        public void SplitPriceLinesWithAPartThatIsNoNumberAnIdBeyondIntOrAMissingColumnAreRejectedAndTheRestSaved()
+        {
+            Ui.Reset();
+            foreach (var s in new[] { "FTip:1", "F87S:4", "F87V:E", "F97S:5", "F97V:E" })
+                Ui.Setting("DisVeriAyari.xml", s.Split(':')[0], s.Split(':')[1]);
+            Ui.Scale(1, "10.0.0.10", DataFile("parcali.txt", "PLU;Barkod;Adi;Lira;Kurus", "1;2700001;Domates;12;50",
+                "2;2700002;Ekmek;7;x5", "12345678901;2700003;Dev;1;00", "4;2700004;Su Sise"));
+            var f = Ui.Main();
+            LoadPlus(f);
+
+            Assert.Equal(new[] { "1" }, Ui.Sql("SELECT ID FROM PLUTbl"));
+            var hata = File.ReadAllText(Path.Combine(Ui.Dir, "Hata.txt"));
+            Assert.Contains(Global.Msj066 + "2;2700002;Ekmek;7;x5", hata);
+            Assert.Contains(Global.Msj064 + "12345678901;2700003;Dev;1;00", hata);
+            Assert.Contains(Global.Msj067 + "4;2700004;Su Sise", hata);
         }
 
         [Fact]

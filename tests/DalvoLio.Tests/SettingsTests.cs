@@ -41,10 +41,10 @@ namespace DalvoLio.Tests
         {
             Ui.Reset();
             string data = Path.Combine(Ui.Dir, "yeni.txt");
-            File.WriteAllText(data, "PLU\tBarkod\tFiyat\tAdi\r\n5\t2700005\t8990\tPeynir\r\n");
+            File.WriteAllText(data, "PLU\tBarkod\tFiyat\tAdi\r\n5\t00005\t8990\tPeynir\r\n");
             Ui.Scale(1, "10.0.0.21", data);
             var f = Ui.Main();
-            Ui.Run(() => { Edit("Tamam", "Separator=2", "F04S=4", "F07S=3"); Ui.Handler(f, "AmVeriFormati_Click"); });
+            Ui.Run(() => { Edit("Tamam", "Separator=2", "F04S=4", "F07S=3", "F01O=27"); Ui.Handler(f, "AmVeriFormati_Click"); });
             Assert.Contains("<F07S>3</F07S><F07V>E</F07V>", Xml("DisVeriAyari.xml"));
 
             Ui.Run(() => { Ui.Answer("Yes"); Ui.Handler(f, "BtnPluYukle_Click"); });
