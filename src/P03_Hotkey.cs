@@ -510,8 +510,9 @@ namespace DalvoLio
 
                 // The address is looked up with port 0 and protocol 0. The task then uses the
                 // Addr, Port and ProtocolType that the SDK filled into DeviceInfo_I. A false
-                // return is reported as Msj031.
-                if (AclasSDK_GetDevicesInfo(Hostip, 0, 0, ref DeviceInfo_I))
+                // return, or a task that ends with an error, is reported as Msj031.
+                bool Basarili = AclasSDK_GetDevicesInfo(Hostip, 0, 0, ref DeviceInfo_I);
+                if (Basarili)
                 {
 
                     TASSDKOnProgressEvent event1 = new TASSDKOnProgressEvent(OnProgressEvent);
@@ -520,7 +521,12 @@ namespace DalvoLio
                     // below is set only after that call returns.
                     AclasSDK_WaitForTask(AclasSDK_ExecTaskA(DeviceInfo_I.Addr, DeviceInfo_I.Port, DeviceInfo_I.ProtocolType, ASSDK_ProcType_Down,
                     ASSDK_DataType_HotKey, FileNameKs, event1, IntPtr.Zero));
-
+                    // The SDK calls event1 until the task ends, so it must not be collected before.
+                    GC.KeepAlive(event1);
+                    Basarili = AclasSDK_GetLastTaskError() == ASSDK_Err_Success;
+                }
+                if (Basarili)
+                {
                     F2.LbIslem.BackColor = Color.FromArgb(255, 255, 0);
                     F2.LbIslem.ForeColor = Color.FromArgb(0, 0, 0);
 

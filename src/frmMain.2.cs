@@ -921,6 +921,8 @@ namespace DalvoLio
                 TASSDKOnProgressEvent OnProgress = new TASSDKOnProgressEvent(OnProgressEvent);
 
                 AclasSDK_WaitForTask(AclasSDK_ExecTaskA(DeviceInfo.Addr, DeviceInfo.Port, DeviceInfo.ProtocolType, ASSDK_ProcType_UP, ASSDK_DataType_CustomBarcode, BarOku, OnProgress, null));
+                // The SDK calls OnProgress until the task ends, so it must not be collected before.
+                GC.KeepAlive(OnProgress);
             }
             System.Windows.Forms.MessageBox.Show("İşlem Tamamlandı");
         }
@@ -1326,7 +1328,8 @@ namespace DalvoLio
             LbIslem.Visible = true;
             uint addr = MakeHostToDWord(TrzIP);
             TASSDKDeviceInfo DeviceInfo = new TASSDKDeviceInfo();
-            if (AclasSDK_GetDevicesInfo(addr, 0, 0, ref DeviceInfo))
+            bool Basarili = AclasSDK_GetDevicesInfo(addr, 0, 0, ref DeviceInfo);
+            if (Basarili)
             {
                 LbIslem.BackColor = Color.Khaki;
                 LbIslem.ForeColor = Color.Black;
@@ -1334,6 +1337,12 @@ namespace DalvoLio
                 TASSDKOnProgressEvent OnProgress = new TASSDKOnProgressEvent(OnProgressEvent);
                 //download
                 AclasSDK_WaitForTask(AclasSDK_ExecTaskA(DeviceInfo.Addr, DeviceInfo.Port, DeviceInfo.ProtocolType, ASSDK_ProcType_Down, ASSDK_DataType_CustomBarcode, Global.BarkodAyarDosyasi, OnProgress, null));
+                // The SDK calls OnProgress until the task ends, so it must not be collected before.
+                GC.KeepAlive(OnProgress);
+                Basarili = AclasSDK_GetLastTaskError() == ASSDK_Err_Success;
+            }
+            if (Basarili)
+            {
                 if (Global.DilDosyasi == Global.DilTR)
                     Global.Mesaj = TrzIP + Global.Msj058;
                 if (Global.DilDosyasi == Global.DilEN)
@@ -1364,7 +1373,8 @@ namespace DalvoLio
             LbIslem.Visible = true;
             uint addr = MakeHostToDWord(TrzIP);
             TASSDKDeviceInfo DeviceInfo = new TASSDKDeviceInfo();
-            if (AclasSDK_GetDevicesInfo(addr, 0, 0, ref DeviceInfo))
+            bool Basarili = AclasSDK_GetDevicesInfo(addr, 0, 0, ref DeviceInfo);
+            if (Basarili)
             {
                 LbIslem.BackColor = Color.Khaki;
                 LbIslem.ForeColor = Color.Black;
@@ -1375,6 +1385,12 @@ namespace DalvoLio
 
                 //download
                 AclasSDK_WaitForTask(AclasSDK_ExecTaskA(DeviceInfo.Addr, DeviceInfo.Port, DeviceInfo.ProtocolType, ASSDK_ProcType_Down, ASSDK_DataType_AdvertisementInfo, Global.ReklamDosyasi, OnProgress, null));
+                // The SDK calls OnProgress until the task ends, so it must not be collected before.
+                GC.KeepAlive(OnProgress);
+                Basarili = AclasSDK_GetLastTaskError() == ASSDK_Err_Success;
+            }
+            if (Basarili)
+            {
                 if (Global.DilDosyasi == Global.DilTR)
                     Global.Mesaj = TrzIP + Global.Msj060;
                 if (Global.DilDosyasi == Global.DilEN)
@@ -1500,13 +1516,20 @@ namespace DalvoLio
                 LbIslem.Visible = true;
                 uint addr = MakeHostToDWord(TrzIP);
                 TASSDKDeviceInfo DeviceInfo = new TASSDKDeviceInfo();
-                if (AclasSDK_GetDevicesInfo(addr, 0, 0, ref DeviceInfo))
+                bool Basarili = AclasSDK_GetDevicesInfo(addr, 0, 0, ref DeviceInfo);
+                if (Basarili)
                 {
                     TASSDKOnProgressEvent OnProgress = new TASSDKOnProgressEvent(OnProgressEvent);
 
                     System.Windows.Forms.Application.DoEvents();
 
                     AclasSDK_WaitForTask(AclasSDK_ExecTaskA(DeviceInfo.Addr, DeviceInfo.Port, DeviceInfo.ProtocolType, ASSDK_ProcType_Down, ASSDK_DataType_HotKey, TxtDosya, OnProgress, null));
+                    // The SDK calls OnProgress until the task ends, so it must not be collected before.
+                    GC.KeepAlive(OnProgress);
+                    Basarili = AclasSDK_GetLastTaskError() == ASSDK_Err_Success;
+                }
+                if (Basarili)
+                {
                     LbIslem.BackColor = Color.Yellow;
                     LbIslem.ForeColor = Color.Black;
                     LbDurum.Visible = true;
@@ -1710,7 +1733,8 @@ namespace DalvoLio
             //----------------------
             uint addr = MakeHostToDWord(TrzIP);
             TASSDKDeviceInfo DeviceInfo = new TASSDKDeviceInfo();
-            if (AclasSDK_GetDevicesInfo(addr, 0, 0, ref DeviceInfo))
+            bool Basarili = AclasSDK_GetDevicesInfo(addr, 0, 0, ref DeviceInfo);
+            if (Basarili)
             {
                 LbIslem.BackColor = Color.Khaki;
                 LbIslem.ForeColor = Color.Black;
@@ -1718,6 +1742,12 @@ namespace DalvoLio
                 TASSDKOnProgressEvent OnProgress = new TASSDKOnProgressEvent(OnProgressEvent);
                 System.Windows.Forms.Application.DoEvents();
                 AclasSDK_WaitForTask(AclasSDK_ExecTaskA(DeviceInfo.Addr, DeviceInfo.Port, DeviceInfo.ProtocolType, ASSDK_ProcType_Del, ASSDK_DataType_PLU, "*", OnProgress, null));
+                // The SDK calls OnProgress until the task ends, so it must not be collected before.
+                GC.KeepAlive(OnProgress);
+                Basarili = AclasSDK_GetLastTaskError() == ASSDK_Err_Success;
+            }
+            if (Basarili)
+            {
                 //------------------------
                 LbIslem.BackColor = Color.Red;
                 LbIslem.ForeColor = Color.White;
@@ -1825,6 +1855,8 @@ namespace DalvoLio
                 TASSDKOnProgressEvent OnProgress = new TASSDKOnProgressEvent(OnProgressEvent);
 
                 AclasSDK_WaitForTask(AclasSDK_ExecTaskA(DeviceInfo.Addr, DeviceInfo.Port, DeviceInfo.ProtocolType, ASSDK_ProcType_UP, ASSDK_DataType_SaleRecord, LgOku, OnProgress, null));
+                // The SDK calls OnProgress until the task ends, so it must not be collected before.
+                GC.KeepAlive(OnProgress);
             }
             System.Windows.Forms.MessageBox.Show("İşlem Tamamlandı");
         }
@@ -2057,9 +2089,9 @@ namespace DalvoLio
             Yeni_SiraNo();
             OkuBaglantiAc();
             cmd1.Connection = cnn1;
-            // All inserts share one transaction. An exception outside the per-row try, such as a
-            // Substring past the end of a line for ID or barcode, ends the method before Commit,
-            // and nothing from this run is saved.
+            // All inserts share one transaction. A line that throws while its fields are cut, such
+            // as a Substring past the end of the line for ID or barcode, is rejected as faulty and
+            // the other lines are saved.
             trn1 = cnn1.BeginTransaction();
             cmd1.Transaction = trn1;
             Global.PLUSayisi = 0;
@@ -2091,236 +2123,247 @@ namespace DalvoLio
                     }
                     else
                     {
-                        //-----------------------
-                        Hatalimi = "H";
-                        HataNotu = "";
-                        Global.ErrCount = 0;
-                        //--
-                        V00 = O00 + DtSatir.Substring(B00, A00);
-                        V01 = O01 + DtSatir.Substring(B01, A01).PadLeft(BarHane, '0');
-                        V04 = DtSatir.Substring(B04, A04).Trim();
-                        if (Global.FiyatTipi == "0")
+                        try
                         {
-                            try
+                            //-----------------------
+                            Hatalimi = "H";
+                            HataNotu = "";
+                            Global.ErrCount = 0;
+                            //--
+                            V00 = O00 + DtSatir.Substring(B00, A00);
+                            V01 = O01 + DtSatir.Substring(B01, A01).PadLeft(BarHane, '0');
+                            V04 = DtSatir.Substring(B04, A04).Trim();
+                            if (Global.FiyatTipi == "0")
                             {
-                                // If the line ends before B07 plus A07, the catch takes everything
-                                // from B07 to the end. With B07 20, A07 8 and a 25-character line,
-                                // that is 5 characters.
-                                V07 = DtSatir.Substring(B07, A07).Trim();
-                            }
-                            catch
-                            {
-                                ilkhucrehane = DtSatir.Length - B07;
-                                V07 = DtSatir.Substring(B07, ilkhucrehane).Trim();
+                                try
+                                {
+                                    // If the line ends before B07 plus A07, the catch takes everything
+                                    // from B07 to the end. With B07 20, A07 8 and a 25-character line,
+                                    // that is 5 characters.
+                                    V07 = DtSatir.Substring(B07, A07).Trim();
+                                }
+                                catch
+                                {
+                                    ilkhucrehane = DtSatir.Length - B07;
+                                    V07 = DtSatir.Substring(B07, ilkhucrehane).Trim();
 
-                            }
+                                }
 
-                            // KrsHane gives the implied decimals: "123456" with 2 becomes 1234.56.
-                            // The "N" format adds the culture's group separators and the replace
-                            // drops them, which only holds when PrgOndalik matches the culture's
-                            // decimal mark. With a ',' culture and PrgOndalik ",", "1.234,56"
-                            // becomes "1234,56".
-                            if (KrsHane == 0)
-                                Para = V07;
-                            else
-                            {
-                                if (KrsHane == 1)
-                                    V07 = (Convert.ToDouble(V07) / 10.0).ToString("N1");
-                                if (KrsHane == 2)
-                                    V07 = (Convert.ToDouble(V07) / 100.0).ToString("N2");
-                                if (KrsHane == 3)
-                                    V07 = (Convert.ToDouble(V07) / 1000.0).ToString("N3");
-                                if (KrsHane == 4)
-                                    V07 = (Convert.ToDouble(V07) / 10000.0).ToString("N4");
-                                if (Global.PrgOndalik == ",")
-                                    V07 = V07.Trim().Replace(".", "");
+                                // KrsHane gives the implied decimals: "123456" with 2 becomes 1234.56.
+                                // The "N" format adds the culture's group separators and the replace
+                                // drops them, which only holds when PrgOndalik matches the culture's
+                                // decimal mark. With a ',' culture and PrgOndalik ",", "1.234,56"
+                                // becomes "1234,56".
+                                if (KrsHane == 0)
+                                    Para = V07;
                                 else
-                                    V07 = V07.Trim().Replace(",", "");
-                                //----
-                                if (!IsNumeric(V07))
+                                {
+                                    if (KrsHane == 1)
+                                        V07 = (Convert.ToDouble(V07) / 10.0).ToString("N1");
+                                    if (KrsHane == 2)
+                                        V07 = (Convert.ToDouble(V07) / 100.0).ToString("N2");
+                                    if (KrsHane == 3)
+                                        V07 = (Convert.ToDouble(V07) / 1000.0).ToString("N3");
+                                    if (KrsHane == 4)
+                                        V07 = (Convert.ToDouble(V07) / 10000.0).ToString("N4");
+                                    if (Global.PrgOndalik == ",")
+                                        V07 = V07.Trim().Replace(".", "");
+                                    else
+                                        V07 = V07.Trim().Replace(",", "");
+                                    //----
+                                    if (!IsNumeric(V07))
+                                        Global.ErrCount = Global.ErrCount + 1;
+                                }
+                            }
+                            if (Global.FiyatTipi == "1")
+                            {
+                                V87 = DtSatir.Substring(B87, A87).Trim();
+                                V97 = DtSatir.Substring(B97, A97).Trim();
+                                if (!IsNumeric(V87))
+                                    Global.ErrCount = Global.ErrCount + 1;
+                                if (!IsNumeric(V97))
                                     Global.ErrCount = Global.ErrCount + 1;
                             }
-                        }
-                        if (Global.FiyatTipi == "1")
-                        {
-                            V87 = DtSatir.Substring(B87, A87).Trim();
-                            V97 = DtSatir.Substring(B97, A97).Trim();
-                            if (!IsNumeric(V87))
-                                Global.ErrCount = Global.ErrCount + 1;
-                            if (!IsNumeric(V97))
-                                Global.ErrCount = Global.ErrCount + 1;
-                        }
-                        // Each failed check adds to ErrCount and appends its message to HataNotu.
-                        // Any error rejects the line.
-                        if (!IsNumeric(V00))
-                        {
-                            Global.ErrCount = Global.ErrCount + 1;
-                            HataNotu = HataNotu + Global.Msj064;
-                        }
-                        if (!IsNumeric(V01))
-                        {
-                            Global.ErrCount = Global.ErrCount + 1;
-                            HataNotu = HataNotu + Global.Msj065;
-                        }
-                        if (Global.ErrCount > 0)
-                        {
-                            Global.HataliPluSayisi = Global.HataliPluSayisi + 1;
-                            RtBox.Text = RtBox.Text + HataNotu + DtSatir + "\r\n";
-                        }
-                        else
-                        {
-                            // Rows whose ID converts to 0 are not inserted.
-                            if (Convert.ToInt32(V00) != 0)
+                            // Each failed check adds to ErrCount and appends its message to HataNotu.
+                            // Any error rejects the line.
+                            if (!IsNumeric(V00))
                             {
-                                //----
-                                if (Global.FiyatTipi == "0")
-                                    Para = V07;
-                                else if (Global.FiyatTipi == "1")
+                                Global.ErrCount = Global.ErrCount + 1;
+                                HataNotu = HataNotu + Global.Msj064;
+                            }
+                            if (!IsNumeric(V01))
+                            {
+                                Global.ErrCount = Global.ErrCount + 1;
+                                HataNotu = HataNotu + Global.Msj065;
+                            }
+                            if (Global.ErrCount > 0)
+                            {
+                                Global.HataliPluSayisi = Global.HataliPluSayisi + 1;
+                                RtBox.Text = RtBox.Text + HataNotu + DtSatir + "\r\n";
+                            }
+                            else
+                            {
+                                // Rows whose ID is 0 or is no whole number in int range are not inserted.
+                                if (int.TryParse(V00, out int PluNo) && PluNo != 0)
                                 {
-                                    double ADeneme = Convert.ToDouble(V87);
-                                    Para = V87.ToString() + "." + V97;
-                                }
-                                //-------------
-                                V03 = "0";
-                                if (TM05 == "H")
-                                    V05 = DtSatir.Substring(B05, A05).Trim();
-                                else
-                                    V05 = " ";
-                                //-----
-                                if (TM06 == "H")
-                                    V06 = DtSatir.Substring(B06, A06).Trim();
-                                else
-                                    V06 = " ";
-                                //------
-                                V07 = Para;
-                                // Prices are stored with '.' as the decimal mark, whatever the
-                                // culture produced.
-                                V07 = V07.Replace(",", ".");
-                                //------
-                                if (VmUmTipi == "E")
-                                {
-                                    V02 = "27";
-                                    V08 = "4";
-                                    V09 = "150";
-                                    V11 = "1";
-                                }
-                                else
-                                {
-                                    // The type is chosen by the first two characters of V01,
-                                    // including the O01 prefix and any padding. Every type is
-                                    // checked and the last match wins. Type texts are compared
-                                    // with message texts, so the language file decides which unit
-                                    // value a row gets.
-                                    BarOnEk = V01.Substring(0, 2).Trim();
-                                    OnEkVarmi = "H";
-                                    for (int i = 0; i < ChbUtOnEk.Items.Count; i++)
+                                    //----
+                                    if (Global.FiyatTipi == "0")
+                                        Para = V07;
+                                    else if (Global.FiyatTipi == "1")
                                     {
-                                        if (BarOnEk == ChbUtOnEk.Items[i].ToString())
-                                        {
-                                            V02 = ChbUtOnEk.Items[i].ToString();
-                                            if (ChbUtTipi.Items[i].ToString() == Global.Msj034)
-                                                V08 = "4";
-                                            if (ChbUtTipi.Items[i].ToString() == Global.Msj035)
-                                                V08 = "10";
-                                            V09 = ChbUtBarNo.Items[i].ToString();
-                                            V11 = ChbUtEtNo.Items[i].ToString();
-                                            OnEkVarmi = "E";
-                                        }
+                                        double ADeneme = Convert.ToDouble(V87);
+                                        Para = V87.ToString() + "." + V97;
                                     }
-                                    // Here an unknown prefix gets the default type.
-                                    // Ayiracli_VeriAl rejects such rows instead.
-                                    if (OnEkVarmi == "H")
+                                    //-------------
+                                    V03 = "0";
+                                    if (TM05 == "H")
+                                        V05 = DtSatir.Substring(B05, A05).Trim();
+                                    else
+                                        V05 = " ";
+                                    //-----
+                                    if (TM06 == "H")
+                                        V06 = DtSatir.Substring(B06, A06).Trim();
+                                    else
+                                        V06 = " ";
+                                    //------
+                                    V07 = Para;
+                                    // Prices are stored with '.' as the decimal mark, whatever the
+                                    // culture produced.
+                                    V07 = V07.Replace(",", ".");
+                                    //------
+                                    if (VmUmTipi == "E")
                                     {
                                         V02 = "27";
                                         V08 = "4";
                                         V09 = "150";
                                         V11 = "1";
                                     }
+                                    else
+                                    {
+                                        // The type is chosen by the first two characters of V01,
+                                        // including the O01 prefix and any padding. Every type is
+                                        // checked and the last match wins. Type texts are compared
+                                        // with message texts, so the language file decides which unit
+                                        // value a row gets.
+                                        BarOnEk = V01.Substring(0, 2).Trim();
+                                        OnEkVarmi = "H";
+                                        for (int i = 0; i < ChbUtOnEk.Items.Count; i++)
+                                        {
+                                            if (BarOnEk == ChbUtOnEk.Items[i].ToString())
+                                            {
+                                                V02 = ChbUtOnEk.Items[i].ToString();
+                                                if (ChbUtTipi.Items[i].ToString() == Global.Msj034)
+                                                    V08 = "4";
+                                                if (ChbUtTipi.Items[i].ToString() == Global.Msj035)
+                                                    V08 = "10";
+                                                V09 = ChbUtBarNo.Items[i].ToString();
+                                                V11 = ChbUtEtNo.Items[i].ToString();
+                                                OnEkVarmi = "E";
+                                            }
+                                        }
+                                        // Here an unknown prefix gets the default type.
+                                        // Ayiracli_VeriAl rejects such rows instead.
+                                        if (OnEkVarmi == "H")
+                                        {
+                                            V02 = "27";
+                                            V08 = "4";
+                                            V09 = "150";
+                                            V11 = "1";
+                                        }
+                                    }
+                                    V10 = "0";
+                                    V12 = "0";
+                                    V13 = "1899-12-30 00:00:00";
+                                    V14 = "0";
+                                    // TM15 "E" puts the fixed F15ST value in every row; otherwise the
+                                    // value is cut from the line.
+                                    if (TM15 == "E")
+                                        V15 = Global.F15ST;
+                                    else
+                                        V15 = DtSatir.Substring(B15, A15).Trim();
+                                    V16 = "0";
+                                    V17 = "0";
+                                    V18 = "0";
+                                    V19 = "0";
+                                    //--
+                                    V20 = "0";
+                                    V21 = "0";
+                                    V22 = "0";
+                                    V23 = "0";
+                                    V24 = "0";
+                                    V25 = "0";
+                                    V26 = "0";
+                                    V27 = "0";
+                                    V28 = "0";
+                                    V29 = "0";
+                                    V30 = "0";
+                                    V31 = "0";
+                                    V32 = "0";
+                                    V33 = "0";
+                                    V34 = "0";
+                                    V35 = "0";
+                                    V36 = "0";
+                                    V37 = "0";
+                                    V38 = "0";
+                                    V39 = " ";
+                                    //-------
+                                    V40 = "0";
+                                    V41 = "0";
+                                    V42 = "0";
+                                    V43 = "0";
+                                    V44 = "0";
+                                    V45 = "48";
+                                    V46 = "127";
+                                    V47 = "0";
+                                    V48 = "0";
+                                    V49 = "0";
+                                    //--
+                                    V50 = "0";
+                                    V51 = "0";
+                                    V52 = " ";
+                                    V53 = "0";
+                                    V54 = " ";
+                                    V55 = "1899-12-30 00:00:00";
+                                    V56 = "1899-12-30 00:00:00";
+                                    V57 = "0";
+                                    V58 = "0";
+                                    V59 = "0";
+                                    V60 = "0";
+                                    //-------------------
+
+                                    String[] PluDegerleri = { ScaleID, V00, V01, V02, V03, V04, V05, V06, V07, V08, V09, V10, V11, V12, V13, V14, V15, V16, V17, V18, V19, V20, V21, V22, V23, V24, V25, V26, V27, V28, V29, V30, V31, V32, V33, V34, V35, V36, V37, V38, V39, V40, V41, V42, V43, V44, V45, V46, V47, V48, V49, V50, V51, V52, V53, V54, V55, V56, V47, V58, V59, V60 };
+                                    // PluDegerleri follows PLUTbl column order, scale ID first. A
+                                    // failed insert marks the line as faulty and the loop continues.
+                                    try
+                                    {
+                                        PluKomutuHazirla(PluDegerleri);
+                                        cmd1.ExecuteNonQuery();
+
+                                        Application.DoEvents();
+                                        Global.PLUSayisi = Global.PLUSayisi + 1;
+                                        BsTarih = BsTarih + 1;
+                                    }
+                                    catch (Exception)
+                                    {
+                                        Global.HataliPluSayisi = Global.HataliPluSayisi + 1;
+                                        HataNotu = Global.Msj068;
+                                        RtBox.Text = RtBox.Text + HataNotu + DtSatir + "\r\n";
+                                    }
                                 }
-                                V10 = "0";
-                                V12 = "0";
-                                V13 = "1899-12-30 00:00:00";
-                                V14 = "0";
-                                // TM15 "E" puts the fixed F15ST value in every row; otherwise the
-                                // value is cut from the line.
-                                if (TM15 == "E")
-                                    V15 = Global.F15ST;
                                 else
-                                    V15 = DtSatir.Substring(B15, A15).Trim();
-                                V16 = "0";
-                                V17 = "0";
-                                V18 = "0";
-                                V19 = "0";
-                                //--
-                                V20 = "0";
-                                V21 = "0";
-                                V22 = "0";
-                                V23 = "0";
-                                V24 = "0";
-                                V25 = "0";
-                                V26 = "0";
-                                V27 = "0";
-                                V28 = "0";
-                                V29 = "0";
-                                V30 = "0";
-                                V31 = "0";
-                                V32 = "0";
-                                V33 = "0";
-                                V34 = "0";
-                                V35 = "0";
-                                V36 = "0";
-                                V37 = "0";
-                                V38 = "0";
-                                V39 = " ";
-                                //-------
-                                V40 = "0";
-                                V41 = "0";
-                                V42 = "0";
-                                V43 = "0";
-                                V44 = "0";
-                                V45 = "48";
-                                V46 = "127";
-                                V47 = "0";
-                                V48 = "0";
-                                V49 = "0";
-                                //--
-                                V50 = "0";
-                                V51 = "0";
-                                V52 = " ";
-                                V53 = "0";
-                                V54 = " ";
-                                V55 = "1899-12-30 00:00:00";
-                                V56 = "1899-12-30 00:00:00";
-                                V57 = "0";
-                                V58 = "0";
-                                V59 = "0";
-                                V60 = "0";
-                                //-------------------
-
-                                String[] PluDegerleri = { ScaleID, V00, V01, V02, V03, V04, V05, V06, V07, V08, V09, V10, V11, V12, V13, V14, V15, V16, V17, V18, V19, V20, V21, V22, V23, V24, V25, V26, V27, V28, V29, V30, V31, V32, V33, V34, V35, V36, V37, V38, V39, V40, V41, V42, V43, V44, V45, V46, V47, V48, V49, V50, V51, V52, V53, V54, V55, V56, V47, V58, V59, V60 };
-                                // PluDegerleri follows PLUTbl column order, scale ID first. A
-                                // failed insert marks the line as faulty and the loop continues.
-                                try
                                 {
-                                    PluKomutuHazirla(PluDegerleri);
-                                    cmd1.ExecuteNonQuery();
-
-                                    Application.DoEvents();
-                                    Global.PLUSayisi = Global.PLUSayisi + 1;
-                                    BsTarih = BsTarih + 1;
-                                }
-                                catch (Exception)
-                                {
-                                    Global.HataliPluSayisi = Global.HataliPluSayisi + 1;
-                                    HataNotu = Global.Msj068;
+                                    HataNotu = Global.Msj064;
                                     RtBox.Text = RtBox.Text + HataNotu + DtSatir + "\r\n";
                                 }
                             }
-                            else
-                            {
-                                HataNotu = Global.Msj064;
-                                RtBox.Text = RtBox.Text + HataNotu + DtSatir + "\r\n";
-                            }
+                        }
+                        catch (Exception)
+                        {
+                            // A line shorter than a field's position and length, or with a price
+                            // that is no number, is rejected.
+                            Global.HataliPluSayisi = Global.HataliPluSayisi + 1;
+                            HataNotu = Global.Msj067;
+                            RtBox.Text = RtBox.Text + HataNotu + DtSatir + "\r\n";
                         }
                     }
 
@@ -2433,246 +2476,258 @@ namespace DalvoLio
                     }
                     else
                     {
-                        //-----------------------
-                        Global.ErrCount = 0;
-                        // Hatalimi turns "E" when the barcode prefix matches no known type. That
-                        // line is rejected once all its fields are read.
-                        Hatalimi = "H";
-                        // Each field re-splits the line. An S index past the last column throws
-                        // IndexOutOfRangeException, which no per-row handler catches.
-                        HataNotu = "";
-                        //--
-                        if (VM00 == "E")
-                            V00 = O00 + DtSatir.Split(delimiterChar)[S00].Trim();
-                        else
-                            V00 = O00 + DtSatir.Split(delimiterChar)[S00].Trim().Substring(B00, A00);
-                        //---
-                        if (VM01 == "E")
-                            V01 = O01 + DtSatir.Split(delimiterChar)[S01].Trim().PadLeft(BarHane, '0');
-                        else
-                            V01 = O01 + DtSatir.Split(delimiterChar)[S01].Trim().Substring(B01, A01).PadLeft(BarHane, '0');
-                        //---
-                        if (VM04 == "E")
-                            V04 = DtSatir.Split(delimiterChar)[S04].Trim();
-                        else
-                            V04 = DtSatir.Split(delimiterChar)[S04].Trim().Substring(B04, A04);
-
-                        if (Global.FiyatTipi == "0")
+                        try
                         {
-                            if (VM07 == "E")
-                                V07 = DtSatir.Split(delimiterChar)[S07].Trim();
+                            //-----------------------
+                            Global.ErrCount = 0;
+                            // Hatalimi turns "E" when the barcode prefix matches no known type. That
+                            // line is rejected once all its fields are read.
+                            Hatalimi = "H";
+                            // Each field re-splits the line. An S index past the last column throws
+                            // IndexOutOfRangeException, and the catch below rejects the line.
+                            HataNotu = "";
+                            //--
+                            if (VM00 == "E")
+                                V00 = O00 + DtSatir.Split(delimiterChar)[S00].Trim();
                             else
-                                V07 = DtSatir.Split(delimiterChar)[S07].Trim().Substring(B07, A07);
-                            if (!IsNumeric(V07))
-                                Global.ErrCount = Global.ErrCount + 1;
+                                V00 = O00 + DtSatir.Split(delimiterChar)[S00].Trim().Substring(B00, A00);
+                            //---
+                            if (VM01 == "E")
+                                V01 = O01 + DtSatir.Split(delimiterChar)[S01].Trim().PadLeft(BarHane, '0');
                             else
+                                V01 = O01 + DtSatir.Split(delimiterChar)[S01].Trim().Substring(B01, A01).PadLeft(BarHane, '0');
+                            //---
+                            if (VM04 == "E")
+                                V04 = DtSatir.Split(delimiterChar)[S04].Trim();
+                            else
+                                V04 = DtSatir.Split(delimiterChar)[S04].Trim().Substring(B04, A04);
+
+                            if (Global.FiyatTipi == "0")
                             {
-                                // KrsHane 0 passes the value through double, which drops trailing
-                                // zeros: "12.50" becomes "12.5" under a '.' culture. The other
-                                // KrsHane values scale the price as Sabit_VeriAl does.
-                                if (KrsHane == 0)
-                                    V07 = Convert.ToDouble(V07).ToString();
-                                if (KrsHane == 1)
-                                    V07 = (Convert.ToDouble(V07) / 10.0).ToString("N1");
-                                if (KrsHane == 2)
-                                    V07 = (Convert.ToDouble(V07) / 100.0).ToString("N2");
-                                if (KrsHane == 3)
-                                    V07 = (Convert.ToDouble(V07) / 1000.0).ToString("N3");
-                                if (KrsHane == 4)
-                                    V07 = (Convert.ToDouble(V07) / 10000.0).ToString("N4");
-                                if (Global.PrgOndalik == ",")
-                                    V07 = V07.Trim().Replace(".", "");
+                                if (VM07 == "E")
+                                    V07 = DtSatir.Split(delimiterChar)[S07].Trim();
                                 else
-                                    V07 = V07.Trim().Replace(",", "");
-                                //----
-                                Para = V07;
-                            }
-                        }
-                        if (Global.FiyatTipi == "1")
-                        {
-                            if (VM87 == "E")
-                                V87 = DtSatir.Split(delimiterChar)[S87].Trim();
-                            else
-                                V87 = DtSatir.Split(delimiterChar)[S87].Trim().Substring(B87, A87);
-                            if (VM97 == "E")
-                                V97 = DtSatir.Split(delimiterChar)[S97].Trim();
-                            else
-                                V97 = DtSatir.Split(delimiterChar)[S97].Trim().Substring(B97, A97);
-
-
-                            if (!IsNumeric(V87))
-                                Global.ErrCount = Global.ErrCount + 1;
-                            if (!IsNumeric(V97))
-                                Global.ErrCount = Global.ErrCount + 1;
-                            // Joined with a comma, the parts read as one decimal only where the
-                            // culture's decimal mark is a comma. There, "12" and "50" give 12.5.
-                            Para = V87 + "," + V97;
-                            Para = Convert.ToDouble(Para).ToString();
-                        }
-
-                        if (!IsNumeric(V00))
-                        {
-                            Global.ErrCount = Global.ErrCount + 1;
-                            HataNotu = HataNotu + Global.Msj064;
-                        }
-                        if (!IsNumeric(V01))
-                        {
-                            Global.ErrCount = Global.ErrCount + 1;
-                            HataNotu = HataNotu + Global.Msj065;
-                        }
-                        if (!IsNumeric(Para))
-                        {
-                            Global.ErrCount = Global.ErrCount + 1;
-                            HataNotu = HataNotu + Global.Msj066;
-                        }
-                        if (Global.ErrCount > 0)
-                        {
-                            Global.HataliPluSayisi = Global.HataliPluSayisi + 1;
-                            RtBox.Text = RtBox.Text + HataNotu + DtSatir + "\r\n";
-                        }
-                        else
-                        {
-                            // Rows whose ID converts to 0 count as faulty with Msj064.
-                            if (Convert.ToInt32(V00) != 0)
-                            {
-                                V03 = "0";
-                                // Name2 and Name3 are blank in separated imports; only the
-                                // fixed-width import reads fields 05 and 06.
-                                V05 = " ";
-                                V06 = " ";
-                                V07 = Para.Replace(",", ".");
-                                //------
-                                if (VmUmTipi == "E")
+                                    V07 = DtSatir.Split(delimiterChar)[S07].Trim().Substring(B07, A07);
+                                if (!IsNumeric(V07))
+                                    Global.ErrCount = Global.ErrCount + 1;
+                                else
                                 {
-                                    V02 = "27";
-                                    V08 = "4";
-                                    V09 = "150";
-                                    V11 = "1";
+                                    // KrsHane 0 passes the value through double, which drops trailing
+                                    // zeros: "12.50" becomes "12.5" under a '.' culture. The other
+                                    // KrsHane values scale the price as Sabit_VeriAl does.
+                                    if (KrsHane == 0)
+                                        V07 = Convert.ToDouble(V07).ToString();
+                                    if (KrsHane == 1)
+                                        V07 = (Convert.ToDouble(V07) / 10.0).ToString("N1");
+                                    if (KrsHane == 2)
+                                        V07 = (Convert.ToDouble(V07) / 100.0).ToString("N2");
+                                    if (KrsHane == 3)
+                                        V07 = (Convert.ToDouble(V07) / 1000.0).ToString("N3");
+                                    if (KrsHane == 4)
+                                        V07 = (Convert.ToDouble(V07) / 10000.0).ToString("N4");
+                                    if (Global.PrgOndalik == ",")
+                                        V07 = V07.Trim().Replace(".", "");
+                                    else
+                                        V07 = V07.Trim().Replace(",", "");
+                                    //----
+                                    Para = V07;
                                 }
+                            }
+                            if (Global.FiyatTipi == "1")
+                            {
+                                if (VM87 == "E")
+                                    V87 = DtSatir.Split(delimiterChar)[S87].Trim();
                                 else
+                                    V87 = DtSatir.Split(delimiterChar)[S87].Trim().Substring(B87, A87);
+                                if (VM97 == "E")
+                                    V97 = DtSatir.Split(delimiterChar)[S97].Trim();
+                                else
+                                    V97 = DtSatir.Split(delimiterChar)[S97].Trim().Substring(B97, A97);
+
+
+                                if (!IsNumeric(V87))
+                                    Global.ErrCount = Global.ErrCount + 1;
+                                if (!IsNumeric(V97))
+                                    Global.ErrCount = Global.ErrCount + 1;
+                                // Joined with a comma, the parts read as one decimal only where the
+                                // culture's decimal mark is a comma. There, "12" and "50" give 12.5.
+                                Para = V87 + "," + V97;
+                                if (Global.ErrCount == 0)
+                                    Para = Convert.ToDouble(Para).ToString();
+                            }
+
+                            if (!IsNumeric(V00))
+                            {
+                                Global.ErrCount = Global.ErrCount + 1;
+                                HataNotu = HataNotu + Global.Msj064;
+                            }
+                            if (!IsNumeric(V01))
+                            {
+                                Global.ErrCount = Global.ErrCount + 1;
+                                HataNotu = HataNotu + Global.Msj065;
+                            }
+                            if (!IsNumeric(Para))
+                            {
+                                Global.ErrCount = Global.ErrCount + 1;
+                                HataNotu = HataNotu + Global.Msj066;
+                            }
+                            if (Global.ErrCount > 0)
+                            {
+                                Global.HataliPluSayisi = Global.HataliPluSayisi + 1;
+                                RtBox.Text = RtBox.Text + HataNotu + DtSatir + "\r\n";
+                            }
+                            else
+                            {
+                                // Rows whose ID is 0 or is no whole number in int range count as faulty with Msj064.
+                                if (int.TryParse(V00, out int PluNo) && PluNo != 0)
                                 {
-                                    BarOnEk = V01.Substring(0, 2).Trim();
-                                    OnEkVarmi = "H";
-                                    for (int i = 0; i < ChbUtOnEk.Items.Count; i++)
+                                    V03 = "0";
+                                    // Name2 and Name3 are blank in separated imports; only the
+                                    // fixed-width import reads fields 05 and 06.
+                                    V05 = " ";
+                                    V06 = " ";
+                                    V07 = Para.Replace(",", ".");
+                                    //------
+                                    if (VmUmTipi == "E")
                                     {
-                                        if (BarOnEk == ChbUtOnEk.Items[i].ToString())
+                                        V02 = "27";
+                                        V08 = "4";
+                                        V09 = "150";
+                                        V11 = "1";
+                                    }
+                                    else
+                                    {
+                                        BarOnEk = V01.Substring(0, 2).Trim();
+                                        OnEkVarmi = "H";
+                                        for (int i = 0; i < ChbUtOnEk.Items.Count; i++)
                                         {
-                                            V02 = ChbUtOnEk.Items[i].ToString();
-                                            if (ChbUtTipi.Items[i].ToString() == Global.Msj034)
-                                                V08 = "4";
-                                            if (ChbUtTipi.Items[i].ToString() == Global.Msj035)
-                                                V08 = "10";
-                                            V09 = ChbUtBarNo.Items[i].ToString();
-                                            V11 = ChbUtEtNo.Items[i].ToString();
-                                            OnEkVarmi = "E";
+                                            if (BarOnEk == ChbUtOnEk.Items[i].ToString())
+                                            {
+                                                V02 = ChbUtOnEk.Items[i].ToString();
+                                                if (ChbUtTipi.Items[i].ToString() == Global.Msj034)
+                                                    V08 = "4";
+                                                if (ChbUtTipi.Items[i].ToString() == Global.Msj035)
+                                                    V08 = "10";
+                                                V09 = ChbUtBarNo.Items[i].ToString();
+                                                V11 = ChbUtEtNo.Items[i].ToString();
+                                                OnEkVarmi = "E";
+                                            }
+                                        }
+                                        // An unknown prefix marks the line faulty; it is rejected
+                                        // after the remaining fields are set.
+                                        if (OnEkVarmi == "H")
+                                        {
+                                            Hatalimi = "E";
+                                            HataNotu = HataNotu + Global.Msj063;
                                         }
                                     }
-                                    // An unknown prefix marks the line faulty; it is rejected
-                                    // after the remaining fields are set.
-                                    if (OnEkVarmi == "H")
-                                    {
-                                        Hatalimi = "E";
-                                        HataNotu = HataNotu + Global.Msj063;
-                                    }
-                                }
-                                //-------------
-                                V10 = "0";
-                                V12 = "0";
-                                V13 = "1899-12-30 00:00:00";
-                                V14 = "0";
-                                //--
-                                if (TM15 == "E")
-                                    V15 = Global.F15ST;
-                                else
-                                {
-                                    if (VM15 == "E")
-                                        V15 = DtSatir.Split(delimiterChar)[S15].Trim();
+                                    //-------------
+                                    V10 = "0";
+                                    V12 = "0";
+                                    V13 = "1899-12-30 00:00:00";
+                                    V14 = "0";
+                                    //--
+                                    if (TM15 == "E")
+                                        V15 = Global.F15ST;
                                     else
-                                        V15 = DtSatir.Split(delimiterChar)[S15].Trim().Substring(B15, A15);
-                                }
-                                //---
-                                V16 = "0";
-                                V17 = "0";
-                                V18 = "0";
-                                V19 = "0";
-                                //--
-                                V20 = "0";
-                                V21 = "0";
-                                V22 = "0";
-                                V23 = "0";
-                                V24 = "0";
-                                V25 = "0";
-                                V26 = "0";
-                                V27 = "0";
-                                V28 = "0";
-                                V29 = "0";
-                                V30 = "0";
-                                V31 = "0";
-                                V32 = "0";
-                                V33 = "0";
-                                V34 = "0";
-                                V35 = "0";
-                                V36 = "0";
-                                V37 = "0";
-                                V38 = "0";
-                                V39 = " ";
-                                //-------
-                                V40 = "0";
-                                V41 = "0";
-                                V42 = "0";
-                                V43 = "0";
-                                V44 = "0";
-                                V45 = "48";
-                                V46 = "127";
-                                V47 = "0";
-                                V48 = "0";
-                                V49 = "0";
-                                //--
-                                V50 = "0";
-                                V51 = "0";
-                                V52 = " ";
-                                V53 = "0";
-                                V54 = " ";
-                                V55 = "1899-12-30 00:00:00";
-                                V56 = "1899-12-30 00:00:00";
-                                V57 = "0";
-                                V58 = "0";
-                                V59 = "0";
-                                V60 = "0";
-                                //-------------------
-                                if (Hatalimi == "H")
-                                {
-                                    String[] PluDegerleri = { ScaleID, V00, V01, V02, V03, V04, V05, V06, V07, V08, V09, V10, V11, V12, V13, V14, V15, V16, V17, V18, V19, V20, V21, V22, V23, V24, V25, V26, V27, V28, V29, V30, V31, V32, V33, V34, V35, V36, V37, V38, V39, V40, V41, V42, V43, V44, V45, V46, V47, V48, V49, V50, V51, V52, V53, V54, V55, V56, V47, V58, V59, V60 };
-                                    try
                                     {
-                                        PluKomutuHazirla(PluDegerleri);
-                                        cmd1.ExecuteNonQuery();
-
-                                        Application.DoEvents();
-                                        // HatasizPluSayisi counts saved rows. BtnPluYukle_Click
-                                        // sends the scale file only when it is above zero.
-                                        Global.HatasizPluSayisi = Global.HatasizPluSayisi + 1;
+                                        if (VM15 == "E")
+                                            V15 = DtSatir.Split(delimiterChar)[S15].Trim();
+                                        else
+                                            V15 = DtSatir.Split(delimiterChar)[S15].Trim().Substring(B15, A15);
                                     }
-                                    catch (Exception)
+                                    //---
+                                    V16 = "0";
+                                    V17 = "0";
+                                    V18 = "0";
+                                    V19 = "0";
+                                    //--
+                                    V20 = "0";
+                                    V21 = "0";
+                                    V22 = "0";
+                                    V23 = "0";
+                                    V24 = "0";
+                                    V25 = "0";
+                                    V26 = "0";
+                                    V27 = "0";
+                                    V28 = "0";
+                                    V29 = "0";
+                                    V30 = "0";
+                                    V31 = "0";
+                                    V32 = "0";
+                                    V33 = "0";
+                                    V34 = "0";
+                                    V35 = "0";
+                                    V36 = "0";
+                                    V37 = "0";
+                                    V38 = "0";
+                                    V39 = " ";
+                                    //-------
+                                    V40 = "0";
+                                    V41 = "0";
+                                    V42 = "0";
+                                    V43 = "0";
+                                    V44 = "0";
+                                    V45 = "48";
+                                    V46 = "127";
+                                    V47 = "0";
+                                    V48 = "0";
+                                    V49 = "0";
+                                    //--
+                                    V50 = "0";
+                                    V51 = "0";
+                                    V52 = " ";
+                                    V53 = "0";
+                                    V54 = " ";
+                                    V55 = "1899-12-30 00:00:00";
+                                    V56 = "1899-12-30 00:00:00";
+                                    V57 = "0";
+                                    V58 = "0";
+                                    V59 = "0";
+                                    V60 = "0";
+                                    //-------------------
+                                    if (Hatalimi == "H")
+                                    {
+                                        String[] PluDegerleri = { ScaleID, V00, V01, V02, V03, V04, V05, V06, V07, V08, V09, V10, V11, V12, V13, V14, V15, V16, V17, V18, V19, V20, V21, V22, V23, V24, V25, V26, V27, V28, V29, V30, V31, V32, V33, V34, V35, V36, V37, V38, V39, V40, V41, V42, V43, V44, V45, V46, V47, V48, V49, V50, V51, V52, V53, V54, V55, V56, V47, V58, V59, V60 };
+                                        try
+                                        {
+                                            PluKomutuHazirla(PluDegerleri);
+                                            cmd1.ExecuteNonQuery();
+
+                                            Application.DoEvents();
+                                            // HatasizPluSayisi counts saved rows. BtnPluYukle_Click
+                                            // sends the scale file only when it is above zero.
+                                            Global.HatasizPluSayisi = Global.HatasizPluSayisi + 1;
+                                        }
+                                        catch (Exception)
+                                        {
+                                            Global.HataliPluSayisi = Global.HataliPluSayisi + 1;
+                                            HataNotu = Global.Msj068;
+                                            RtBox.Text = RtBox.Text + HataNotu + DtSatir + "\r\n";
+                                        }
+                                    }
+                                    else
                                     {
                                         Global.HataliPluSayisi = Global.HataliPluSayisi + 1;
-                                        HataNotu = Global.Msj068;
+                                        HataNotu = Global.Msj067;
                                         RtBox.Text = RtBox.Text + HataNotu + DtSatir + "\r\n";
                                     }
                                 }
                                 else
                                 {
                                     Global.HataliPluSayisi = Global.HataliPluSayisi + 1;
-                                    HataNotu = Global.Msj067;
+                                    HataNotu = Global.Msj064;
                                     RtBox.Text = RtBox.Text + HataNotu + DtSatir + "\r\n";
                                 }
                             }
-                            else
-                            {
-                                Global.HataliPluSayisi = Global.HataliPluSayisi + 1;
-                                HataNotu = Global.Msj064;
-                                RtBox.Text = RtBox.Text + HataNotu + DtSatir + "\r\n";
-                            }
+                        }
+                        catch (Exception)
+                        {
+                            // A line that lacks a column, or whose column is shorter than a cut,
+                            // is rejected.
+                            Global.HataliPluSayisi = Global.HataliPluSayisi + 1;
+                            HataNotu = Global.Msj067;
+                            RtBox.Text = RtBox.Text + HataNotu + DtSatir + "\r\n";
                         }
                     }
                 }

@@ -20,8 +20,8 @@
  * Tasks run at once: Down (0) copies the given file into the scale's folder,
  * UP (1) copies the scale's file to the given path, Del (3) with "*" removes
  * the scale's file.  The progress callback is then called once with
- * Index = Total = 1 and code 0 on success, 3 on failure.  Backslashes in
- * file names are turned into '/'.
+ * Index = Total = 1 and code 0 on success, 3 on failure; GetLastTaskError
+ * returns that code afterwards.  Backslashes in file names are turned into '/'.
  */
 #include <errno.h>
 #include <stdio.h>
@@ -50,6 +50,7 @@ struct device_head {
 };
 
 static int task_handle;
+static int last_error;
 
 static const char *root_dir(void)
 {
@@ -193,9 +194,15 @@ void *AclasSDK_ExecTaskA(unsigned int addr, unsigned int port,
             break;
         }
     }
+    last_error = ok ? ERR_SUCCESS : ERR_FAILED;
     if (on_progress)
-        on_progress(ok ? ERR_SUCCESS : ERR_FAILED, 1, 1, user_data);
+        on_progress(last_error, 1, 1, user_data);
     return &task_handle;
+}
+
+int AclasSDK_GetLastTaskError(void)
+{
+    return last_error;
 }
 
 void AclasSDK_WaitForTask(void *task)

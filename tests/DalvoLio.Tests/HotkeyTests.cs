@@ -147,11 +147,13 @@ namespace DalvoLio.Tests
         [Fact]
         public void SendingToAllScalesWritesKisayolTxtAndCopiesItToEachAnsweringScale()
         {
-            var h = Open("UPDATE HotkeyTbl SET HKeyId=TeraziID+6, HKeyAdi='x' WHERE SiraNo=3", "10.1.1.5", "10.1.1.6", "10.1.1.7");
+            var h = Open("UPDATE HotkeyTbl SET HKeyId=TeraziID+6, HKeyAdi='x' WHERE SiraNo=3", "10.1.1.5", "10.1.1.6", "10.1.1.8", "10.1.1.7");
             Directory.Delete(Path.Combine(Ui.Scales, "10.1.1.7"));
+            // 10.1.1.8 answers, but its task fails.
+            Directory.CreateDirectory(Path.Combine(Ui.Scales, "10.1.1.8", "HotKey.txt"));
             Ui.Run(() =>
             {
-                Ui.Answer("Yes");
+                Ui.Answer("Yes", "OK");
                 Ui.Handler(h, "BtnTumuneYukle_Click");
             });
             foreach (var s in new[] { 1, 2 })
@@ -163,7 +165,9 @@ namespace DalvoLio.Tests
                 Assert.Equal("0\t1\t4\t0\t16777215\t0\t9\tSegoe UI\t0\t0\t0\t", rows[4]);
             }
             // Kisayol.txt is rewritten for each scale and keeps the last one's keys.
-            Assert.Contains("0\t1\t3\t9\t", File.ReadAllText(Path.Combine(Ui.Dir, "Kisayol.txt")));
+            Assert.Contains("0\t1\t3\t10\t", File.ReadAllText(Path.Combine(Ui.Dir, "Kisayol.txt")));
+            Assert.Equal(new[] { "10.1.1.5" + Global.Msj023, "10.1.1.6" + Global.Msj023, "10.1.1.8" + Global.Msj031, "10.1.1.7" + Global.Msj031 },
+                Ui.Sql("SELECT Islem FROM LogTbl WHERE Islem LIKE '10.1.1.%' ORDER BY LogNo"));
             Assert.False(Directory.Exists(Path.Combine(Ui.Scales, "10.1.1.7")));
             Ui.Run(() => Assert.Equal("10.1.1.7" + Global.Msj031, ((frmMain)h.MdiParent).LbIslem.Text));
         }

@@ -133,13 +133,17 @@ namespace DalvoLio.Tests
             Ui.Scale(1, "10.0.1.1");
             Ui.Scale(2, "10.0.1.2", Path.Combine(Ui.Dir, "yok.txt"));
             Ui.Scale(3, "10.0.1.3", DataFile("magaza3.txt", "PLU;Barkod;Adi;Fiyat", "1;2700001;Domates;1250"), answers: false);
+            Ui.Scale(4, "10.0.1.4", Path.Combine(Ui.Dir, "magaza3.txt"));
+            Directory.CreateDirectory(Path.Combine(Ui.Scales, "10.0.1.4", "PLU.txt"));
             var f = Ui.Main();
-            LoadPlus(f);
+            Ui.Run(() => { Ui.Answer("Yes", "OK"); Ui.Handler(f, "BtnPluYukle_Click"); });
 
             var log = Ui.Sql("SELECT Islem FROM LogTbl");
             Assert.Contains("10.0.1.1" + Global.Msj054, log);
             Assert.Contains("10.0.1.2" + Global.Msj047, log);
             Assert.Contains("10.0.1.3" + Global.Msj052, log);
+            Assert.Contains("10.0.1.4" + Global.Msj052, log);
+            Assert.DoesNotContain("10.0.1.4" + Global.Msj045 + "1" + Global.Msj051, log);
             Assert.Equal("1", Ui.Sql("SELECT COUNT(*) FROM PLUTbl WHERE TeraziID=3").Single());
             Assert.False(Directory.Exists(Path.Combine(Ui.Scales, "10.0.1.3")));
             Ui.Run(() => Assert.Equal(System.Drawing.Color.Red, Ui.Get<ToolStripStatusLabel>(f, "LbIslem").BackColor));
