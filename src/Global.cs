@@ -395,8 +395,10 @@ namespace DalvoLio
             // Create a graphics object for the bitmap
             Graphics g = Graphics.FromImage(bitmap);
             // Fill the bitmap with the passed in color
-            g.FillRectangle(new System.Drawing.SolidBrush(color), 0, 0, bitmap.Width, bitmap.Height);
-            // Dispose of the graphics object
+            System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(color);
+            g.FillRectangle(brush, 0, 0, bitmap.Width, bitmap.Height);
+            // Dispose of the brush and the graphics object
+            brush.Dispose();
             g.Dispose();
             // Return the bitmap
             return bitmap;

@@ -147,7 +147,7 @@ namespace DalvoLio
         public static extern IntPtr AclasSDK_ExecTask(uint Addr, uint Port, uint ProtocolType,
             uint ProcType, uint DataType, String FileName, TASSDKOnProgressEvent OnProgress, IntPtr lpUserData);
 
-        [DllImport(LibraryName)]
+        [DllImport(LibraryName, CharSet = CharSet.Unicode)]
         public static extern IntPtr AclasSDK_ExecTaskW(uint Addr, uint Port, uint ProtocolType,
             uint ProcType, uint DataType, String FileName, TASSDKOnProgressEvent OnProgress, IntPtr lpUserData);
 
@@ -190,8 +190,9 @@ namespace DalvoLio
 
             for (int i = 0; i < list.Length; i++)
             {
-                // A part above 255 returns only the octets added before it.
-                if ((Convert.ToUInt32(list[i]) >= 0) && (Convert.ToUInt32(list[i]) <= 255))
+                // A part above 255, or one that is no number, returns only the octets added
+                // before it.
+                if (UInt32.TryParse(list[i], out uint Parca) && Parca <= 255)
                 {
                     ret += (Convert.ToUInt32(
                         Convert.ToUInt32(list[i]) << ((3 - i) * 8)));

@@ -130,7 +130,7 @@ namespace DalvoLio
         uint ProtocolType, uint ProcType, uint DataType,
         string FileName, TASSDKOnProgressEvent OnProgress, Pointer lpUserData);
 
-        [DllImport(LibraryName, EntryPoint = "AclasSDK_ExecTaskW")]
+        [DllImport(LibraryName, EntryPoint = "AclasSDK_ExecTaskW", CharSet = CharSet.Unicode)]
         public static extern IntPtr AclasSDK_ExecTaskW(uint Addr, uint Port,
         uint ProtocolType, uint ProcType, uint DataType,
         string FileName, TASSDKOnProgressEvent OnProgress, Pointer lpUserData);
@@ -152,8 +152,8 @@ namespace DalvoLio
                 return Sonuc;
             for (int i = 0; i < Parcalar.Length; i++)
             {
-                uint Parca = Convert.ToUInt32(Parcalar[i]);
-                if (Parca > 255)
+                uint Parca;
+                if (!UInt32.TryParse(Parcalar[i], out Parca) || Parca > 255)
                     return Sonuc;
                 Sonuc = Sonuc + (Parca << ((3 - i) * 8));
             }
