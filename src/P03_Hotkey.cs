@@ -610,7 +610,7 @@ namespace DalvoLio
             {
                 OkuBaglantiAc();
 
-                string SQLkomut1 = "UPDATE HotkeyTbl SET HKeyId=@HKeyId,HKeyAdi=@HKeyAdi WHERE SiraNo=@SiraNo";
+                string SQLkomut1 = "UPDATE HotkeyTbl SET HKeyId=@HKeyId,HKeyAdi=@HKeyAdi WHERE TeraziID=@TeraziID AND SiraNo=@SiraNo";
 
                 cmd1.Connection = cnn1;
 
@@ -622,6 +622,7 @@ namespace DalvoLio
                     cmd1.Parameters.Clear();
                     cmd1.Parameters.AddWithValue("@HKeyId", "" + Global.SecHkeyID);
                     cmd1.Parameters.AddWithValue("@HKeyAdi", "" + Global.SecHkeyAdi);
+                    cmd1.Parameters.AddWithValue("@TeraziID", CbTerID.Items[CbTerAdi.SelectedIndex].ToString());
                     cmd1.Parameters.AddWithValue("@SiraNo", Say.ToString());
                     cmd1.CommandText = SQLkomut1;
                     cmd1.ExecuteNonQuery();
@@ -818,7 +819,7 @@ namespace DalvoLio
 
                 trn1.Commit();
                 cnn1.Close();
-                if (Global.LogK == "1")
+                if (Global.LogK == "E")
                     LogKaydet(CbTerAdi.Items[CbTerAdi.SelectedIndex].ToString() + " IP Numaralı Terazi İçin " + Global.SecHkeyAdi + " Kısayol Bilgisi Tanımlandı.");
             }
         }
@@ -855,7 +856,7 @@ namespace DalvoLio
 
                 trn1.Commit();
                 cnn1.Close();
-                if (Global.LogK == "1")
+                if (Global.LogK == "E")
                     LogKaydet(CbTerAdi.Items[CbTerAdi.SelectedIndex].ToString() + " IP Numaralı Terazi İçin " + Global.SecHkeyAdi + " Kısayol Bilgisi Tanımlandı.");
             }
         }
@@ -1048,6 +1049,7 @@ namespace DalvoLio
 
             new Rectangle(0, 0, dataGridView1.Width, dataGridView1.Height));
             e.Graphics.DrawImage(bmp, 0, 0);
+            bmp.Dispose();
         }
 
         private void CbTerAdi_Enter(object sender, EventArgs e)

@@ -72,6 +72,7 @@ namespace DalvoLio.Tests
             });
             Assert.Equal("8,Armut", Key(1, 17));
             Assert.Equal("9,Biber", Key(1, 127));
+            Assert.Contains("10.1.1.5 IP Numaralı Terazi İçin Biber Kısayol Bilgisi Tanımlandı.", Ui.Sql("SELECT Islem FROM LogTbl"));
             Assert.Empty(Ui.Sql("SELECT SiraNo FROM HotkeyTbl WHERE HKeyId<>'0' AND NOT (TeraziID=1 AND SiraNo IN (17,127))"));
         }
 
