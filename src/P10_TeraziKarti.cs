@@ -48,6 +48,8 @@ namespace DalvoLio
         private SQLiteDataReader rdr2 = null;
         private SQLiteTransaction trn2 = null;
         private System.ComponentModel.IContainer components = null;
+        // One ToolTip serves both buttons' hovers and is disposed with the form.
+        private readonly ToolTip tp = new ToolTip();
 
         public P10_TeraziKarti()
         {
@@ -290,7 +292,14 @@ namespace DalvoLio
                         cmd2.Parameters.AddWithValue("@dosya", TeraziVeriDosyasi.Text.ToString().Trim());
                         cmd2.ExecuteNonQuery();
                     }
-                    catch (Exception) { }
+                    catch (Exception Hata)
+                    {
+                        // Nothing is saved and the dialog stays open.
+                        trn2.Rollback();
+                        cnn2.Close();
+                        MessageBox.Show(Hata.Message, Global.Msj015, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
+                    }
                     trn2.Commit();
                     cnn2.Close();
 
@@ -328,7 +337,14 @@ namespace DalvoLio
                         cmd2.Parameters.AddWithValue("@id", Global.ScaleID);
                         cmd2.ExecuteNonQuery();
                     }
-                    catch (Exception) { }
+                    catch (Exception Hata)
+                    {
+                        // Nothing is saved and the dialog stays open.
+                        trn2.Rollback();
+                        cnn2.Close();
+                        MessageBox.Show(Hata.Message, Global.Msj015, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
+                    }
                     trn2.Commit();
                     cnn2.Close();
                 }
@@ -522,14 +538,11 @@ namespace DalvoLio
 
         private void BtnTemizle_MouseHover(object sender, EventArgs e)
         {
-            // A new ToolTip is created on every hover.
-            ToolTip tp = new ToolTip();
             tp.SetToolTip(this.BtnTemizle, Global.Msj011);// "Seçimleri Sil"
         }
 
         private void BtnDosyaAc_MouseHover(object sender, EventArgs e)
         {
-            ToolTip tp = new ToolTip();
             tp.SetToolTip(this.BtnDosyaAc, Global.Msj012); //"Veri Dosyası Aç"
         }
 
@@ -641,6 +654,7 @@ namespace DalvoLio
             {
                 components.Dispose();
             }
+            if (disposing) tp.Dispose();
             base.Dispose(disposing);
         }
 

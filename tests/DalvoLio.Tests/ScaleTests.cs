@@ -115,6 +115,33 @@ namespace DalvoLio.Tests
         }
 
         [Fact]
+        public void AScaleRowTheDatabaseRefusesIsReportedAndNeitherItNorItsHotkeysAreSaved()
+        {
+            Ui.Reset();
+            Ui.Scale(1, "10.0.0.1");
+            foreach (var on in new[] { "INSERT", "UPDATE" })
+                Ui.Sql("CREATE TRIGGER Red" + on + " BEFORE " + on + " ON TeraziTbl BEGIN SELECT RAISE(ABORT, 'reddedildi'); END");
+            try
+            {
+                var f = Ui.Main();
+                Scales(f, p =>
+                {
+                    Ui.Answer(Card("Kasa 2", "10.0.0.2", more: c => Ui.Answer("OK"))); Ui.Click(p, "Yeni");
+                    Pick(p, 0);
+                    Ui.Answer(Card("Kasa A", null, more: c => Ui.Answer("OK"))); Ui.Click(p, "Düzelt");
+                });
+            }
+            finally
+            {
+                Ui.Sql("DROP TRIGGER RedINSERT");
+                Ui.Sql("DROP TRIGGER RedUPDATE");
+            }
+            Assert.Equal(2, Ui.Messages.Count(m => m.StartsWith("Uyarı: ") && m.Contains("reddedildi")));
+            Assert.Equal(new[] { "1|Terazi 1" }, Ui.Sql("SELECT ID||'|'||TERAZI_ADI FROM TeraziTbl"));
+            Assert.Empty(Ui.Sql("SELECT * FROM HotkeyTbl"));
+        }
+
+        [Fact]
         public void GroupsAreAddedWithTheNextIdRenamedSetPassiveAndDeleted()
         {
             Ui.Reset();
