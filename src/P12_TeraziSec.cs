@@ -231,7 +231,7 @@ namespace DalvoLio
 
         /// <summary>
         /// Copies a group's check state to its scales. Each child raises this event again, but has
-        /// no children of its own, so it stops there.
+        /// no children of its own, so it stops there. The OK button then follows the new state.
         /// </summary>
         private void Tv1_AfterCheck(object sender, TreeViewEventArgs e)
         {
@@ -239,6 +239,7 @@ namespace DalvoLio
             {
                 tn.Checked = e.Node.Checked;
             }
+            Durum_Kontrolu();
         }
 
         /// <summary>

@@ -124,8 +124,13 @@ namespace DalvoLio.Tests
                 {
                     var tv = Ui.Get<TreeView>(d, "Tv1");
                     Assert.Equal(new[] { "Terazi 1", "Terazi 2" }, tv.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+                    var ok = Ui.Get<Button>(d, "BtnTamam");
+                    tv.Nodes[0].Nodes[0].Checked = false;
                     tv.Nodes[0].Nodes[1].Checked = false;
-                    Ui.Get<Button>(d, "BtnTamam").PerformClick();
+                    Assert.False(ok.Enabled);
+                    tv.Nodes[0].Nodes[0].Checked = true;
+                    Assert.True(ok.Enabled);
+                    ok.PerformClick();
                     return true;
                 });
                 Ui.Handler(f, "AmReklam_Click");
