@@ -326,8 +326,9 @@ namespace DalvoLio
             Pb06.Text = rdr1[7].ToString(); //Name3
             Pb07.Text = rdr1[8].ToString(); //Price
             // UnitID "4" selects item 0 and "10" selects item 1. Any other stored value leaves the
-            // selection unchanged. This mapping is the reverse of the one in BtnKaydet_Click, and
-            // the two must stay in step.
+            // selection unchanged, and V08 keeps that value for the save. This mapping is the
+            // reverse of the one in BtnKaydet_Click, and the two must stay in step.
+            V08 = rdr1[9].ToString().Trim();
             if (rdr1[9].ToString().Trim() == "4") Pb08.SelectedIndex = 0;
             if (rdr1[9].ToString().Trim() == "10") Pb08.SelectedIndex = 1;
 
@@ -612,6 +613,7 @@ namespace DalvoLio
                     if (Convert.ToInt32(rdr1[0].ToString()) != 0)
                     {
                         rdr1.Close();
+                        cnn1.Close();
                         MessageBox.Show(Global.Msj022, Global.Msj021, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         Pb00.Focus();
                         return;
@@ -654,7 +656,7 @@ namespace DalvoLio
                         "@V40,@V41,@V42,@V43,@V44," +//45
                         "@V45,@V46,@V47,@V48,@V49," +//50
                         "@V50,@V51,@V52,@V53,@V54," +//55
-                        "@V55,@V56,@V47,@V58,@V59," +//60
+                        "@V55,@V56,@V57,@V58,@V59," +//60
                         "@V60)";
                     YazBaglanti_Ac();
                     cmd2.Connection = cnn2;
@@ -684,7 +686,11 @@ namespace DalvoLio
                     }
                     catch (Exception sqlEx2)
                     {
+                        // Nothing is saved and the card stays open.
+                        trn2.Rollback();
+                        cnn2.Close();
                         MessageBox.Show(sqlEx2.Message, Global.Msj021);
+                        return;
                     };
                     trn2.Commit();
                     cnn2.Close();
@@ -711,6 +717,7 @@ namespace DalvoLio
                     if (Convert.ToInt32(rdr1[0].ToString()) != 0)
                     {
                         rdr1.Close();
+                        cnn1.Close();
                         MessageBox.Show(Global.Msj022, Global.Msj021); ;
                         Pb00.Focus();
                         return;
@@ -738,6 +745,7 @@ namespace DalvoLio
                         return;
                     }
                     rdr1.Close();
+                    cnn1.Close();
 
 
                     // Only the eleven columns the form shows are written. All other columns keep
@@ -780,7 +788,11 @@ namespace DalvoLio
                     }
                     catch (Exception sqlEx2)
                     {
+                        // Nothing is saved and the card stays open.
+                        trn2.Rollback();
+                        cnn2.Close();
                         MessageBox.Show(sqlEx2.Message, Global.Msj021);
+                        return;
                     };
                     trn2.Commit();
                     cnn2.Close();

@@ -35,8 +35,11 @@ namespace DalvoLio.Tests
                 if (price != null) Ui.Get<TextBox>(f, "Pb07").Text = price.Replace(",", Global.WinOndalik);
                 if (name2 != null) Ui.Get<TextBox>(f, "Pb05").Text = name2;
                 Ui.Get<ToolStripButton>(f, "BtnKaydet").PerformClick();
-            }, f => { if (f.DialogResult != DialogResult.OK) Ui.Get<ToolStripButton>(f, "BtnKapat").PerformClick(); }));
+            }, f => { Saved.Add(f.DialogResult == DialogResult.OK); if (!Saved.Last()) Ui.Get<ToolStripButton>(f, "BtnKapat").PerformClick(); }));
         }
+
+        /// <summary>For each card answered, whether its save closed it with OK.</summary>
+        static readonly System.Collections.Generic.List<bool> Saved = new System.Collections.Generic.List<bool>();
 
         static string[] Rows(P14_Urunler p) =>
             Ui.Get<ListView>(p, "LvUrunler").Items.Cast<ListViewItem>()
@@ -64,6 +67,40 @@ namespace DalvoLio.Tests
                 Ui.Sql("SELECT TeraziID||'|'||ID||'|'||ItemCode||'|'||Name1||'|'||Name2||'|'||Price||'|'||UnitID||'|'||BarcodeType1||'|'||Label1ID FROM PLUTbl ORDER BY ID"));
             Assert.Empty(Ui.Messages);
             Ui.Done();
+        }
+
+        [Fact]
+        public void AProductTheDatabaseRefusesIsReportedAndTheCardStaysOpen()
+        {
+            Ui.Reset();
+            Saved.Clear();
+            Ui.Scale(1, "10.1.1.5");
+            Ui.Sql("INSERT INTO PLUTbl (TeraziID, ID, ItemCode, Name1, Price) VALUES (1, 5, '2700005', 'Elma', '1')");
+            foreach (var on in new[] { "INSERT", "UPDATE" })
+                Ui.Sql("CREATE TRIGGER Red" + on + " BEFORE " + on + " ON PLUTbl BEGIN SELECT RAISE(ABORT, 'reddedildi'); END");
+            try
+            {
+                var p = Open(0);
+                Ui.Run(() =>
+                {
+                    Card("6", "2700006", "Armut", "7");
+                    Ui.Answer("OK");
+                    Ui.Click(p, "Yeni");
+                    Ui.Get<ListView>(p, "LvUrunler").Items[0].Selected = true;
+                    Card(null, null, "Yeşil Elma", null);
+                    Ui.Answer("OK");
+                    Ui.Click(p, "Düzelt");
+                });
+                Ui.Done();
+            }
+            finally
+            {
+                Ui.Sql("DROP TRIGGER RedINSERT");
+                Ui.Sql("DROP TRIGGER RedUPDATE");
+            }
+            Assert.Equal(new[] { false, false }, Saved);
+            Assert.Equal(2, Ui.Messages.Count(m => m.Contains("reddedildi")));
+            Assert.Equal(new[] { "5|2700005|Elma" }, Ui.Sql("SELECT ID||'|'||ItemCode||'|'||Name1 FROM PLUTbl"));
         }
 
         [Fact]
