@@ -522,7 +522,7 @@ namespace DalvoLio
                     // below is set only after that call returns.
                     AclasSDK_WaitForTask(AclasSDK_ExecTaskA(DeviceInfo_I.Addr, DeviceInfo_I.Port, DeviceInfo_I.ProtocolType, ASSDK_ProcType_Down,
                     ASSDK_DataType_HotKey, FileNameKs, event1, IntPtr.Zero));
-                    // The SDK calls event1 until the task ends, so it must not be collected before.
+                    // The SDK calls event1 until the task ends, so it is kept alive until then.
                     GC.KeepAlive(event1);
                     Basarili = AclasSDK_GetLastTaskError() == ASSDK_Err_Success;
                 }

@@ -921,7 +921,7 @@ namespace DalvoLio
                 TASSDKOnProgressEvent OnProgress = new TASSDKOnProgressEvent(OnProgressEvent);
 
                 AclasSDK_WaitForTask(AclasSDK_ExecTaskA(DeviceInfo.Addr, DeviceInfo.Port, DeviceInfo.ProtocolType, ASSDK_ProcType_UP, ASSDK_DataType_CustomBarcode, BarOku, OnProgress, null));
-                // The SDK calls OnProgress until the task ends, so it must not be collected before.
+                // The SDK calls OnProgress until the task ends, so it is kept alive until then.
                 GC.KeepAlive(OnProgress);
             }
             System.Windows.Forms.MessageBox.Show("İşlem Tamamlandı");
@@ -1337,7 +1337,7 @@ namespace DalvoLio
                 TASSDKOnProgressEvent OnProgress = new TASSDKOnProgressEvent(OnProgressEvent);
                 //download
                 AclasSDK_WaitForTask(AclasSDK_ExecTaskA(DeviceInfo.Addr, DeviceInfo.Port, DeviceInfo.ProtocolType, ASSDK_ProcType_Down, ASSDK_DataType_CustomBarcode, Global.BarkodAyarDosyasi, OnProgress, null));
-                // The SDK calls OnProgress until the task ends, so it must not be collected before.
+                // The SDK calls OnProgress until the task ends, so it is kept alive until then.
                 GC.KeepAlive(OnProgress);
                 Basarili = AclasSDK_GetLastTaskError() == ASSDK_Err_Success;
             }
@@ -1385,7 +1385,7 @@ namespace DalvoLio
 
                 //download
                 AclasSDK_WaitForTask(AclasSDK_ExecTaskA(DeviceInfo.Addr, DeviceInfo.Port, DeviceInfo.ProtocolType, ASSDK_ProcType_Down, ASSDK_DataType_AdvertisementInfo, Global.ReklamDosyasi, OnProgress, null));
-                // The SDK calls OnProgress until the task ends, so it must not be collected before.
+                // The SDK calls OnProgress until the task ends, so it is kept alive until then.
                 GC.KeepAlive(OnProgress);
                 Basarili = AclasSDK_GetLastTaskError() == ASSDK_Err_Success;
             }
@@ -1524,7 +1524,7 @@ namespace DalvoLio
                     System.Windows.Forms.Application.DoEvents();
 
                     AclasSDK_WaitForTask(AclasSDK_ExecTaskA(DeviceInfo.Addr, DeviceInfo.Port, DeviceInfo.ProtocolType, ASSDK_ProcType_Down, ASSDK_DataType_HotKey, TxtDosya, OnProgress, null));
-                    // The SDK calls OnProgress until the task ends, so it must not be collected before.
+                    // The SDK calls OnProgress until the task ends, so it is kept alive until then.
                     GC.KeepAlive(OnProgress);
                     Basarili = AclasSDK_GetLastTaskError() == ASSDK_Err_Success;
                 }
@@ -1742,7 +1742,7 @@ namespace DalvoLio
                 TASSDKOnProgressEvent OnProgress = new TASSDKOnProgressEvent(OnProgressEvent);
                 System.Windows.Forms.Application.DoEvents();
                 AclasSDK_WaitForTask(AclasSDK_ExecTaskA(DeviceInfo.Addr, DeviceInfo.Port, DeviceInfo.ProtocolType, ASSDK_ProcType_Del, ASSDK_DataType_PLU, "*", OnProgress, null));
-                // The SDK calls OnProgress until the task ends, so it must not be collected before.
+                // The SDK calls OnProgress until the task ends, so it is kept alive until then.
                 GC.KeepAlive(OnProgress);
                 Basarili = AclasSDK_GetLastTaskError() == ASSDK_Err_Success;
             }
@@ -1855,7 +1855,7 @@ namespace DalvoLio
                 TASSDKOnProgressEvent OnProgress = new TASSDKOnProgressEvent(OnProgressEvent);
 
                 AclasSDK_WaitForTask(AclasSDK_ExecTaskA(DeviceInfo.Addr, DeviceInfo.Port, DeviceInfo.ProtocolType, ASSDK_ProcType_UP, ASSDK_DataType_SaleRecord, LgOku, OnProgress, null));
-                // The SDK calls OnProgress until the task ends, so it must not be collected before.
+                // The SDK calls OnProgress until the task ends, so it is kept alive until then.
                 GC.KeepAlive(OnProgress);
             }
             System.Windows.Forms.MessageBox.Show("İşlem Tamamlandı");
@@ -2203,7 +2203,8 @@ namespace DalvoLio
                             }
                             else
                             {
-                                // Rows whose ID is 0 or is no whole number in int range are not inserted.
+                                // Rows whose ID is 0, or is no whole number in int range, are not
+                                // inserted.
                                 if (int.TryParse(V00, out int PluNo) && PluNo != 0)
                                 {
                                     //----
@@ -2578,7 +2579,8 @@ namespace DalvoLio
                             }
                             else
                             {
-                                // Rows whose ID is 0 or is no whole number in int range count as faulty with Msj064.
+                                // Rows whose ID is 0, or is no whole number in int range, count as
+                                // faulty with Msj064.
                                 if (int.TryParse(V00, out int PluNo) && PluNo != 0)
                                 {
                                     V03 = "0";
@@ -2873,7 +2875,7 @@ namespace DalvoLio
                     //download
                     System.Windows.Forms.Application.DoEvents();
                     AclasSDK_WaitForTask(AclasSDK_ExecTaskA(DeviceInfo.Addr, DeviceInfo.Port, DeviceInfo.ProtocolType, ASSDK_ProcType_Down, ASSDK_DataType_PLU, TxtDosya, OnProgress, null));
-                    // The SDK calls OnProgress until the task ends, so it must not be collected before.
+                    // The SDK calls OnProgress until the task ends, so it is kept alive until then.
                     GC.KeepAlive(OnProgress);
                     Basarili = AclasSDK_GetLastTaskError() == ASSDK_Err_Success;
                 }
