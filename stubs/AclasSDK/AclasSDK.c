@@ -2,7 +2,7 @@
  * AclasSDK.c - a plain stand-in for the label scale SDK ("AclasSDK.dll") that
  * DalvoLio calls through DllImport when it runs under Mono on Linux.  Mono maps
  * "AclasSDK.dll" to libAclasSDK.so beside DalvoLio.exe.  Written only from the
- * C# callers (src/frmMain.cs, src/P03_Hotkey.cs); it talks to no device.
+ * C# callers (src/frmMain.AclasSDK.cs, src/P03_Hotkey.cs); it talks to no device.
  *
  * Build:  gcc -shared -fPIC -O2 -o out/libAclasSDK.so stubs/AclasSDK/AclasSDK.c
  *
