@@ -194,8 +194,7 @@ namespace DalvoLio
                 // before it.
                 if (UInt32.TryParse(list[i], out uint Parca) && Parca <= 255)
                 {
-                    ret += (Convert.ToUInt32(
-                        Convert.ToUInt32(list[i]) << ((3 - i) * 8)));
+                    ret += Parca << ((3 - i) * 8);
                 }
                 else
                     return ret;
@@ -498,7 +497,6 @@ namespace DalvoLio
             if (System.IO.File.Exists(FileNameKs))
             {
                 uint Hostip ;
-                uint Prort = Convert.ToUInt32("0000");
 
                 frmMain F2 = (frmMain)Application.OpenForms["frmMain"];
                 F2.LbDurum.Visible = true;
@@ -1000,7 +998,7 @@ namespace DalvoLio
             string s;
 
             while((s= F.ReadLine()) != null)
-                    TbTasarim.Text = TbTasarim.Text + s.ToString() + "\r\n";
+                    TbTasarim.Text = TbTasarim.Text + s + "\r\n";
             F.Close();
 
             

@@ -289,7 +289,7 @@ namespace DalvoLio
                         cmd2.CommandText = SqlKomutu2;
                         cmd2.Parameters.AddWithValue("@adi", TeraziAdi.Text.Trim());
                         cmd2.Parameters.AddWithValue("@ipno", TeraziNo.Text.Trim());
-                        cmd2.Parameters.AddWithValue("@dosya", TeraziVeriDosyasi.Text.ToString().Trim());
+                        cmd2.Parameters.AddWithValue("@dosya", TeraziVeriDosyasi.Text.Trim());
                         cmd2.ExecuteNonQuery();
                     }
                     catch (Exception Hata)
@@ -404,13 +404,13 @@ namespace DalvoLio
             SqlKomutu1 = "DELETE FROM HotkeyTbl WHERE TeraziID=@id";
             cmd1.Parameters.Clear();
             cmd1.CommandText = SqlKomutu1;
-            cmd1.Parameters.AddWithValue("@id", Convert.ToString(Global.GV00));
+            cmd1.Parameters.AddWithValue("@id", Global.GV00);
             cmd1.ExecuteNonQuery();
 
             SqlKomutu1 = "DELETE FROM TeraziTbl WHERE ID=@id";
             cmd1.Parameters.Clear();
             cmd1.CommandText = SqlKomutu1;
-            cmd1.Parameters.AddWithValue("@id", Convert.ToString(Global.GV00));
+            cmd1.Parameters.AddWithValue("@id", Global.GV00);
             cmd1.ExecuteNonQuery();
 
             trn1.Commit();

@@ -309,7 +309,7 @@ namespace DalvoLio
 
             Global.Sql_Komutu1 = "SELECT * FROM PLUTbl WHERE TeraziID=@TeraziID AND ID=@ID";
             cmd1.CommandText = Global.Sql_Komutu1;
-            cmd1.Parameters.AddWithValue("@TeraziID", Convert.ToString(Global.ScaleID));
+            cmd1.Parameters.AddWithValue("@TeraziID", Global.ScaleID);
             // A null code is sent as an empty string, so the parameter is never null.
             cmd1.Parameters.AddWithValue("@ID", GPluID ?? "");
             rdr1 = cmd1.ExecuteReader();
@@ -475,7 +475,7 @@ namespace DalvoLio
                 cmd1.Parameters.Clear();
                 Global.Sql_Komutu1 = "SELECT MAX (ID) FROM PLUTbl Where TeraziID=@TeraziID";
                 cmd1.CommandText = Global.Sql_Komutu1;
-                cmd1.Parameters.AddWithValue("@TeraziID", Convert.ToString(Global.ScaleID));
+                cmd1.Parameters.AddWithValue("@TeraziID", Global.ScaleID);
                 rdr1 = cmd1.ExecuteReader();
                 rdr1.Read();
                 Global.SonSiraNo = Convert.ToInt32(rdr1[0].ToString()) + 1;
@@ -605,7 +605,7 @@ namespace DalvoLio
                     // different TeraziID.
                     SqlKomutu1 = "SELECT COUNT(ID) FROM PLUTbl WHERE TeraziID=@TeraziID AND ID=@ID";
                     cmd1.CommandText = SqlKomutu1;
-                    cmd1.Parameters.AddWithValue("@TeraziID", Convert.ToString(Global.ScaleID));
+                    cmd1.Parameters.AddWithValue("@TeraziID", Global.ScaleID);
                     cmd1.Parameters.AddWithValue("@ID", V00);
 
                     rdr1 = cmd1.ExecuteReader();
@@ -624,7 +624,7 @@ namespace DalvoLio
                     cmd1.Parameters.Clear();
                     SqlKomutu1 = "SELECT COUNT(ItemCode) FROM PLUTbl WHERE TeraziID=@TeraziID AND ItemCode=@ItemCode";
                     cmd1.CommandText = SqlKomutu1;
-                    cmd1.Parameters.AddWithValue("@TeraziID", Convert.ToString(Global.ScaleID));
+                    cmd1.Parameters.AddWithValue("@TeraziID", Global.ScaleID);
                     cmd1.Parameters.AddWithValue("@ItemCode", V01);
 
                     rdr1 = cmd1.ExecuteReader();
@@ -668,7 +668,7 @@ namespace DalvoLio
                     {
                         cmd2.Parameters.Clear();
                         cmd2.CommandText = SqlKomutu2;
-                        cmd2.Parameters.AddWithValue("@TeraziID", Convert.ToString(Global.ScaleID));
+                        cmd2.Parameters.AddWithValue("@TeraziID", Global.ScaleID);
                         string[] Degerler = {
                             V00, V01, V02, V03, V04, V05, V06, V07, V08, V09,
                             V10, V11, V12, V13, V14, V15, V16, V17, V18, V19,
@@ -708,7 +708,7 @@ namespace DalvoLio
                     // it to 16 while 16 exists counts 1.
                     SqlKomutu1 = "SELECT COUNT(ID) FROM PLUTbl WHERE TeraziID=@TeraziID AND ID=@ID AND ID!=@EskiID";
                     cmd1.CommandText = SqlKomutu1;
-                    cmd1.Parameters.AddWithValue("@TeraziID", Convert.ToString(Global.ScaleID));
+                    cmd1.Parameters.AddWithValue("@TeraziID", Global.ScaleID);
                     cmd1.Parameters.AddWithValue("@ID", V00);
                     cmd1.Parameters.AddWithValue("@EskiID", Global.GV00 ?? "");
 
@@ -730,7 +730,7 @@ namespace DalvoLio
                     // count as a duplicate.
                     SqlKomutu1 = "SELECT COUNT(ItemCode) FROM PLUTbl WHERE TeraziID=@TeraziID AND ItemCode=@ItemCode AND ItemCode!=@EskiItemCode";
                     cmd1.CommandText = SqlKomutu1;
-                    cmd1.Parameters.AddWithValue("@TeraziID", Convert.ToString(Global.ScaleID));
+                    cmd1.Parameters.AddWithValue("@TeraziID", Global.ScaleID);
                     cmd1.Parameters.AddWithValue("@ItemCode", V01);
                     cmd1.Parameters.AddWithValue("@EskiItemCode", Global.GV01 ?? "");
 
@@ -782,7 +782,7 @@ namespace DalvoLio
                         cmd2.Parameters.AddWithValue("@V11", V11);
                         cmd2.Parameters.AddWithValue("@V15", V15);
                         cmd2.Parameters.AddWithValue("@V35", V35);
-                        cmd2.Parameters.AddWithValue("@TeraziID", Convert.ToString(Global.ScaleID));
+                        cmd2.Parameters.AddWithValue("@TeraziID", Global.ScaleID);
                         cmd2.Parameters.AddWithValue("@EskiID", Global.GV00 ?? "");
                         cmd2.ExecuteNonQuery();
                     }

@@ -2213,7 +2213,7 @@ namespace DalvoLio
                                     else if (Global.FiyatTipi == "1")
                                     {
                                         double ADeneme = Convert.ToDouble(V87);
-                                        Para = V87.ToString() + "." + V97;
+                                        Para = V87 + "." + V97;
                                     }
                                     //-------------
                                     V03 = "0";
@@ -2393,9 +2393,9 @@ namespace DalvoLio
                     frmMain fr = (frmMain)Application.OpenForms["frmMain"];
                     fr.LbDurum.Visible = true;
                     fr.LbIslem.Visible = true;
-                    fr.LbIslem.Text = ScaleIP + Global.Msj045 + Convert.ToInt32(Global.AktPluSayisi) + Global.Msj046 + Convert.ToInt32(Global.HataliPluSayisi) + Global.Msj049;
+                    fr.LbIslem.Text = ScaleIP + Global.Msj045 + Global.AktPluSayisi + Global.Msj046 + Global.HataliPluSayisi + Global.Msj049;
                     if (Global.LogK == "E")
-                        LogKaydet(ScaleIP + Global.Msj045 + Convert.ToInt32(Global.AktPluSayisi) + Global.Msj046 + Convert.ToInt32(Global.HataliPluSayisi) + Global.Msj049);
+                        LogKaydet(ScaleIP + Global.Msj045 + Global.AktPluSayisi + Global.Msj046 + Global.HataliPluSayisi + Global.Msj049);
                 }
                 //-------
                 string Klasor2 = Path.GetDirectoryName(Application.ExecutablePath) + "\\";
@@ -2417,9 +2417,9 @@ namespace DalvoLio
                     fr.LbIslem.Visible = true;
                     fr.LbIslem.BackColor = Color.Yellow;
                     fr.LbIslem.ForeColor = Color.Black;
-                    fr.LbIslem.Text = ScaleIP + Global.Msj045 + Convert.ToInt32(Global.AktPluSayisi) + Global.Msj046;
+                    fr.LbIslem.Text = ScaleIP + Global.Msj045 + Global.AktPluSayisi + Global.Msj046;
                     if (Global.LogK == "E")
-                        LogKaydet(ScaleIP + Global.Msj045 + Convert.ToInt32(Global.AktPluSayisi) + Global.Msj046);
+                        LogKaydet(ScaleIP + Global.Msj045 + Global.AktPluSayisi + Global.Msj046);
                 }
                 //------------
                 string PRapor2 = Path.GetDirectoryName(Application.ExecutablePath) + "\\" + "Hata.txt";
@@ -2752,10 +2752,10 @@ namespace DalvoLio
                 fr.LbDurum.Visible = true;
                 fr.LbIslem.Visible = true;
                 if (Global.DilDosyasi == Global.DilTR)
-                    Global.Mesaj = ScaleIP + Global.Msj045 + Convert.ToInt32(Global.AktPluSayisi) + Global.Msj046 + Convert.ToInt32(Global.HataliPluSayisi) + Global.Msj049;
+                    Global.Mesaj = ScaleIP + Global.Msj045 + Global.AktPluSayisi + Global.Msj046 + Global.HataliPluSayisi + Global.Msj049;
                 // The EN text puts the counts first and the address after them.
                 if (Global.DilDosyasi == Global.DilEN)
-                    Global.Mesaj = Convert.ToInt32(Global.AktPluSayisi) + Global.Msj046 + Global.Msj045 + ScaleIP + "," + Convert.ToInt32(Global.HataliPluSayisi) + Global.Msj049;
+                    Global.Mesaj = Global.AktPluSayisi + Global.Msj046 + Global.Msj045 + ScaleIP + "," + Global.HataliPluSayisi + Global.Msj049;
                 fr.LbIslem.Text = Global.Mesaj;
                 if (Global.LogK == "E")
                     LogKaydet(Global.Mesaj);
@@ -2777,9 +2777,9 @@ namespace DalvoLio
                 fr.LbIslem.BackColor = Color.Yellow;
                 fr.LbIslem.ForeColor = Color.Black;
                 if (Global.DilDosyasi == Global.DilTR)
-                    Global.Mesaj = ScaleIP + Global.Msj045 + Convert.ToInt32(Global.AktPluSayisi) + Global.Msj046;
+                    Global.Mesaj = ScaleIP + Global.Msj045 + Global.AktPluSayisi + Global.Msj046;
                 if (Global.DilDosyasi == Global.DilEN)
-                    Global.Mesaj = Convert.ToInt32(Global.AktPluSayisi) + Global.Msj046 + Global.Msj045 + ScaleIP;
+                    Global.Mesaj = Global.AktPluSayisi + Global.Msj046 + Global.Msj045 + ScaleIP;
                 fr.LbIslem.Text = Global.Mesaj;
                 if (Global.LogK == "E")
                     LogKaydet(Global.Mesaj);
