@@ -446,13 +446,12 @@ namespace DalvoLio
         /// </summary>
         private void LogKaydet(string GIslem)
         {
-            string YNo, LTarih, LSaat, Aciklama;
+            string YNo, LTarih, LSaat;
 
             YNo = YeniLogNo();
 
             LTarih = System.DateTime.Now.ToString("dd.MM.yyyy");
             LSaat = System.DateTime.Now.ToString("HH:mm:ss");
-            Aciklama = GIslem;
 
             YazBaglantiAc();
 
@@ -469,7 +468,7 @@ namespace DalvoLio
                 cmd2.Parameters.AddWithValue("@LogNo", YNo);
                 cmd2.Parameters.AddWithValue("@LTarih", LTarih);
                 cmd2.Parameters.AddWithValue("@LSaat", LSaat);
-                cmd2.Parameters.AddWithValue("@Aciklama", "" + Aciklama);
+                cmd2.Parameters.AddWithValue("@Aciklama", "" + GIslem);
                 cmd2.CommandText = Global.SqlLog;
                 cmd2.ExecuteNonQuery();
                 Application.DoEvents();
@@ -648,13 +647,11 @@ namespace DalvoLio
         private void AktifTerazileriAl()
         {
             // Hotkeye yüklenecek terazilerin IP nolarının alınması.
-            string sk1;
-            sk1 = "0";
             Global.AkTerSayisi = 0;
             CbTerAdi.Items.Clear();
             CbTerID.Items.Clear();
 
-            string SQLkomut = "SELECT * FROM TeraziTbl Where AKTIFMI='" + sk1 + "'" + " ORDER BY ID";
+            string SQLkomut = "SELECT * FROM TeraziTbl Where AKTIFMI='0' ORDER BY ID";
 
             OkuBaglantiAc();
 
@@ -911,12 +908,10 @@ namespace DalvoLio
             cmd1.Connection = cnn1;
             trn1 = cnn1.BeginTransaction();
             cmd1.Transaction = trn1;
-            string gelenHKeyID = "0";
-            string gelenHKeyAdi = "";
             string SQLkomut1 = "UPDATE HotkeyTbl SET HKeyId=@HKeyId,HKeyAdi=@HKeyAdi WHERE TeraziID=@TeraziID AND SiraNo=@SiraNo";
             cmd1.Parameters.Clear();
-            cmd1.Parameters.AddWithValue("@HKeyId", gelenHKeyID);
-            cmd1.Parameters.AddWithValue("@HKeyAdi", gelenHKeyAdi);
+            cmd1.Parameters.AddWithValue("@HKeyId", "0");
+            cmd1.Parameters.AddWithValue("@HKeyAdi", "");
             cmd1.Parameters.AddWithValue("@TeraziID", TerID);
             cmd1.Parameters.AddWithValue("@SiraNo", Say.ToString());
             cmd1.CommandText = SQLkomut1;
@@ -960,12 +955,10 @@ namespace DalvoLio
             cmd1.Connection = cnn1;
             trn1 = cnn1.BeginTransaction();
             cmd1.Transaction = trn1;
-            string gelenHKeyID = "0";
-            string gelenHKeyAdi = "";
             string SQLkomut1 = "UPDATE HotkeyTbl SET HKeyId=@HKeyId,HKeyAdi=@HKeyAdi WHERE TeraziID=@TeraziID AND SiraNo=@SiraNo";
             cmd1.Parameters.Clear();
-            cmd1.Parameters.AddWithValue("@HKeyId", gelenHKeyID);
-            cmd1.Parameters.AddWithValue("@HKeyAdi", gelenHKeyAdi);
+            cmd1.Parameters.AddWithValue("@HKeyId", "0");
+            cmd1.Parameters.AddWithValue("@HKeyAdi", "");
             cmd1.Parameters.AddWithValue("@TeraziID", TerID);
             cmd1.Parameters.AddWithValue("@SiraNo", Say.ToString());
             cmd1.CommandText = SQLkomut1;
@@ -1140,14 +1133,12 @@ namespace DalvoLio
             cmd1.Connection = cnn1;
             trn1 = cnn1.BeginTransaction();
             cmd1.Transaction = trn1;
-            string gelenHKeyID = "0";
-            string gelenHKeyAdi = "";
 
             string SQLkomut1 = "UPDATE HotkeyTbl SET HKeyId=@HKeyId,HKeyAdi=@HKeyAdi WHERE TeraziID=@TeraziID";
 
             cmd1.Parameters.Clear();
-            cmd1.Parameters.AddWithValue("@HKeyId", gelenHKeyID);
-            cmd1.Parameters.AddWithValue("@HKeyAdi", gelenHKeyAdi);
+            cmd1.Parameters.AddWithValue("@HKeyId", "0");
+            cmd1.Parameters.AddWithValue("@HKeyAdi", "");
             cmd1.Parameters.AddWithValue("@TeraziID", GTerID);
             cmd1.CommandText = SQLkomut1;
             cmd1.ExecuteNonQuery();

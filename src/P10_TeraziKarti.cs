@@ -135,8 +135,7 @@ namespace DalvoLio
             else { Global.TeraziID = Convert.ToInt32(rdr1[0].ToString()) + 1; }
             rdr1.Close();
             cnn1.Close();
-            int MyID = Global.TeraziID;
-            return MyID;
+            return Global.TeraziID;
         }
 
         /// <summary>
@@ -490,13 +489,12 @@ namespace DalvoLio
 
         private void LogKaydet(String GIslem)
         {
-            String MyLogNo, GTarih, GSaat, MyIslem;
+            String MyLogNo, GTarih, GSaat;
 
             MyLogNo = YeniLogNo();
             // The date and time are stored as text, in the formats dd.MM.yyyy and HH:mm:ss.
             GTarih = DateTime.Now.ToString("dd.MM.yyyy");
             GSaat = DateTime.Now.ToString("HH:mm:ss");
-            MyIslem = GIslem;
 
             YazBaglanti_Ac();
             cmd2.Connection = cnn2;
@@ -508,7 +506,7 @@ namespace DalvoLio
             {
                 cmd2.Parameters.Clear();
                 cmd2.CommandText = Global.SqlLog;
-                cmd2.Parameters.AddWithValue("@islem", MyIslem);
+                cmd2.Parameters.AddWithValue("@islem", GIslem);
                 cmd2.ExecuteNonQuery();
                 // Pumps pending UI messages while the log transaction is still open.
                 Application.DoEvents();

@@ -44,8 +44,7 @@ namespace DalvoLio
         {
             // Each call creates a new connection and command, and the caller closes the
             // connection. Reads and writes use separate connections, cnn1 and cnn2.
-            string startup = "Data Source=" + Global.DbFile;
-            cnn1 = new SQLiteConnection(startup);
+            cnn1 = new SQLiteConnection("Data Source=" + Global.DbFile);
             cmd1 = new SQLiteCommand();
             cnn1.Open();
         }
@@ -367,8 +366,7 @@ namespace DalvoLio
 
                 // WinOndalik comes from the current culture, not from the settings file. It is
                 // reassigned for each Settings node.
-                NumberFormatInfo DoubleFormatInfo = CultureInfo.CurrentCulture.NumberFormat;
-                Global.WinOndalik = DoubleFormatInfo.NumberDecimalSeparator;
+                Global.WinOndalik = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
             }
         }
         //INI AYAR DOSYASINI AL
@@ -388,8 +386,7 @@ namespace DalvoLio
                 // A non-numeric or empty "Tamamla" value makes Convert.ToInt32 throw.
                 BarHane = Convert.ToInt32(myIni.IniReadValue("Data Settings", "Tamamla").Trim());
 
-                NumberFormatInfo DoubleFormatInfo = CultureInfo.CurrentCulture.NumberFormat;
-                Global.WinOndalik = DoubleFormatInfo.NumberDecimalSeparator;
+                Global.WinOndalik = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
                 Global.PrgOndalik = myIni.IniReadValue("Program Settings", "Ondalik");
             }
         }

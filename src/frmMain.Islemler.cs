@@ -978,10 +978,6 @@ namespace DalvoLio
             }
             else
             {
-                String GSaat = LbKalSure.Text.Substring(0, 2);
-                String GDakika = LbKalSure.Text.Substring(3, 2);
-                String GSaniye = LbKalSure.Text.Substring(6, 2);
-                int GToplamSure = Convert.ToInt32(GSaat) * 3600 + Convert.ToInt32(GDakika) * 60 + Convert.ToInt32(GSaniye);
                 timer1.Start();
                 LbKalSure.ForeColor = Color.Blue;
                 BtnSayac.Image = ResimList.Images[0];
@@ -1046,7 +1042,6 @@ namespace DalvoLio
             // Date and time are stored as separate texts. The number above comes from YeniLogNo,
             // which reopens cnn1, so this method must not run while a cnn1 reader is open.
             String PSaat = System.DateTime.Now.ToString("HH:mm:ss");
-            String PIslem = GIslem;
 
             //*-------------------------
             YazBaglantiAc();
@@ -1064,7 +1059,7 @@ namespace DalvoLio
                 cmd2.Parameters.AddWithValue("@LogNo", PLogNo);
                 cmd2.Parameters.AddWithValue("@Tarih", PTarih);
                 cmd2.Parameters.AddWithValue("@Saat", PSaat);
-                cmd2.Parameters.AddWithValue("@Islem", PIslem ?? "");
+                cmd2.Parameters.AddWithValue("@Islem", GIslem ?? "");
                 cmd2.ExecuteNonQuery();
                 Application.DoEvents();
             }
@@ -1082,7 +1077,7 @@ namespace DalvoLio
             ListViewItem lst = LvVeri.Items.Add(PLogNo);
             lst.SubItems.Add(PTarih);
             lst.SubItems.Add(PSaat);
-            lst.SubItems.Add(PIslem);
+            lst.SubItems.Add(GIslem);
             lst.EnsureVisible();
         }
 
@@ -1213,8 +1208,7 @@ namespace DalvoLio
                     DateTime DsDosyaTarihi = Convert.ToDateTime(Global.YerDosyaTarihi);
                     if (Global.Bildirim == "E")
                     {
-                        bool KdeReklamVarmi = WebdeReklamVarmi();
-                        if (KdeReklamVarmi)
+                        if (WebdeReklamVarmi())
                         {
                             // The image is downloaded only when the web copy is newer than the
                             // local file's creation time. It goes to AdwFile1 in the background,
@@ -1614,9 +1608,8 @@ namespace DalvoLio
             ChbTeraziIP.Items.Clear();
             ChbTeraziID.Items.Clear();
             ChbTerDisVeriDosyasi.Items.Clear();
-            string JAytf = "0";
             //------------------
-            String SqlTerazi = "SELECT * FROM TeraziTbl WHERE AKTIFMI='" + JAytf + "' ORDER BY TERAZI_IPNO";
+            String SqlTerazi = "SELECT * FROM TeraziTbl WHERE AKTIFMI='0' ORDER BY TERAZI_IPNO";
             OkuBaglantiAc();
             cmd1.Connection = cnn1;
             cmd1.Parameters.Clear();
@@ -2051,8 +2044,7 @@ namespace DalvoLio
         {
             // Left-pads with zeros: ("123", 6) gives "000123". Input already at or above the width
             // is returned unchanged.
-            String kesinbilgi = GBilgi.PadLeft(GAdet, '0');
-            return kesinbilgi;
+            return GBilgi.PadLeft(GAdet, '0');
         }
 
         //*-------------------------------------------------------------
@@ -2100,8 +2092,6 @@ namespace DalvoLio
             // rows.
             int IlkSatir = Convert.ToInt32(Global.BasdanAtla);
             int SonSatir = TopKaySayisi - Convert.ToInt32(Global.SondanAtla);
-            int BsTarih = Global.SonSiraNo;
-            int ilkhucrehane = 0;
 
             Global.AktPluSayisi = SonSatir - IlkSatir;
             Pb.Maximum = Global.AktPluSayisi;
@@ -2144,8 +2134,7 @@ namespace DalvoLio
                                 }
                                 catch
                                 {
-                                    ilkhucrehane = DtSatir.Length - B07;
-                                    V07 = DtSatir.Substring(B07, ilkhucrehane).Trim();
+                                    V07 = DtSatir.Substring(B07).Trim();
 
                                 }
 
@@ -2212,7 +2201,6 @@ namespace DalvoLio
                                         Para = V07;
                                     else if (Global.FiyatTipi == "1")
                                     {
-                                        double ADeneme = Convert.ToDouble(V87);
                                         Para = V87 + "." + V97;
                                     }
                                     //-------------
@@ -2342,7 +2330,6 @@ namespace DalvoLio
 
                                         Application.DoEvents();
                                         Global.PLUSayisi = Global.PLUSayisi + 1;
-                                        BsTarih = BsTarih + 1;
                                     }
                                     catch (Exception)
                                     {
@@ -2841,8 +2828,7 @@ namespace DalvoLio
                 Sql1_Kucuk = "";
                 for (Say = 0; Say < 61; Say++)
                 {
-                    string sql1_Rd = rdr1[Say + 1].ToString().Trim();
-                    Sql1_Kucuk = Sql1_Kucuk + sql1_Rd + "\t";
+                    Sql1_Kucuk = Sql1_Kucuk + rdr1[Say + 1].ToString().Trim() + "\t";
                 }
                 SqlTxtDosyasi.WriteLine(Sql1_Kucuk);
                 Global.PLUSayisi = Global.PLUSayisi + 1;
