@@ -297,14 +297,7 @@ namespace DalvoLio
             {
 
                 // A new grid row starts every 14 slots, at i = 14, 28 … 98.
-                if (i ==  7 * 2 
-                    || i == 7 * 4 
-                    || i == 7 * 6 
-                    || i == 7 * 8
-                    || i == 7 * 10
-                    || i == 7 * 12
-                    || i == 7 * 14 
-                    || i == 112) //14x8=112'ye kadar
+                if (i > 0 && i % 14 == 0)
                 {
                     dataGridView1.Rows.Add();
                     SutunSay = 0;
@@ -337,14 +330,7 @@ namespace DalvoLio
             // again from index 0 for this page.
             for (int i = 113; i < 225; i++)
             {
-                if (i ==  7 * 2  + 113
-                    || i == 7 * 4  + 113
-                    || i == 7 * 6 + 113 
-                    || i == 7 * 8 + 113
-                    || i == 7 * 10 + 113
-                    || i == 7 * 12 + 113
-                    || i == 7 * 14 + 113
-                    || i == 226) //14x8=112'ye
+                if (i > 113 && (i - 113) % 14 == 0)
                 {
                     dataGridView2.Rows.Add();
                     SutunSay = 0;
@@ -353,7 +339,7 @@ namespace DalvoLio
                 if (LbHAdi.Items[i - 1].ToString().Length > 0)
                     dataGridView2.Rows[SatirNo].Cells[SutunSay].Value = LbHAdi.Items[i - 1].ToString();
                 else
-                    dataGridView2.Rows[SatirNo].Cells[SutunSay].Value = LbBos.Items[i - (112 + 1)].ToString();
+                    dataGridView2.Rows[SatirNo].Cells[SutunSay].Value = LbBos.Items[i - 113].ToString();
 
                 SutunSay = SutunSay + 1;
             }
@@ -509,7 +495,7 @@ namespace DalvoLio
                 // The address is looked up with port 0 and protocol 0. The task then uses the
                 // Addr, Port and ProtocolType that the SDK filled into DeviceInfo_I. A false
                 // return, or a task that ends with an error, is reported as Msj031.
-                bool Basarili = AclasSDK_GetDevicesInfo(Hostip, 0, 0, ref DeviceInfo_I);
+                bool Basarili = AclasSDK_GetDevicesInfo(Hostip, 0, ASSDK_ProtocolType_None, ref DeviceInfo_I);
                 if (Basarili)
                 {
 
@@ -525,8 +511,8 @@ namespace DalvoLio
                 }
                 if (Basarili)
                 {
-                    F2.LbIslem.BackColor = Color.FromArgb(255, 255, 0);
-                    F2.LbIslem.ForeColor = Color.FromArgb(0, 0, 0);
+                    F2.LbIslem.BackColor = Color.Yellow;
+                    F2.LbIslem.ForeColor = Color.Black;
 
                     // Turkish text puts the IP before the message and English text after it. With
                     // any other language file the label keeps its old text. Log rows are written
@@ -546,8 +532,8 @@ namespace DalvoLio
                 }
                 else
                 {
-                    F2.LbIslem.BackColor = Color.FromArgb(255, 0, 0);
-                    F2.LbIslem.ForeColor = Color.FromArgb(255, 255, 255);
+                    F2.LbIslem.BackColor = Color.Red;
+                    F2.LbIslem.ForeColor = Color.White;
                     if (Global.DilDosyasi == Global.DilTR)
                         F2.LbIslem.Text = TrzIP + Global.Msj031;
                     if (Global.DilDosyasi == Global.DilEN)
@@ -1045,23 +1031,23 @@ namespace DalvoLio
 
         private void CbTerAdi_Enter(object sender, EventArgs e)
         {
-            CbTerAdi.BackColor = System.Drawing.Color.FromArgb(255, 255, 0);
+            CbTerAdi.BackColor = System.Drawing.Color.Yellow;
 
         }
 
         private void CbSecenek_Enter(object sender, EventArgs e)
         {
-            CbSecenek.BackColor = System.Drawing.Color.FromArgb(255, 255, 0);
+            CbSecenek.BackColor = System.Drawing.Color.Yellow;
         }
 
         private void CbTerAdi_Leave(object sender, EventArgs e)
         {
-            CbTerAdi.BackColor = System.Drawing.Color.FromArgb(255, 255, 255);
+            CbTerAdi.BackColor = System.Drawing.Color.White;
         }
 
         private void CbSecenek_Leave(object sender, EventArgs e)
         {
-            CbSecenek.BackColor = System.Drawing.Color.FromArgb(255, 255, 255);
+            CbSecenek.BackColor = System.Drawing.Color.White;
         }
 
         private void CbTerAdi_SelectedIndexChanged(object sender, EventArgs e)
@@ -1151,8 +1137,8 @@ namespace DalvoLio
 
             F2.LbDurum.Visible = true;
             F2.LbIslem.Visible = true;
-            F2.LbIslem.BackColor = System.Drawing.Color.FromArgb(255, 255, 0);
-            F2.LbIslem.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0);
+            F2.LbIslem.BackColor = System.Drawing.Color.Yellow;
+            F2.LbIslem.ForeColor = System.Drawing.Color.Black;
 
             if (Global.DilDosyasi == Global.DilTR)
                 F2.LbIslem.Text = GTerIP + Global.Msj026;
@@ -1210,8 +1196,8 @@ namespace DalvoLio
             F2.LbIslem.Visible = true;
             if (Global.PLUSayisi == 0)
             {
-                F2.LbIslem.BackColor = Color.FromArgb(255, 0, 0);
-                F2.LbIslem.ForeColor = Color.FromArgb(255, 255, 255);
+                F2.LbIslem.BackColor = Color.Red;
+                F2.LbIslem.ForeColor = Color.White;
 
                 if (Global.DilDosyasi == Global.DilTR)
                     F2.LbIslem.Text = GTerIP + Global.Msj030;
@@ -1278,8 +1264,8 @@ namespace DalvoLio
                 cnn2.Close();
 
 
-                F2.LbIslem.BackColor = System.Drawing.Color.FromArgb(255, 255, 0);
-                F2.LbIslem.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0);
+                F2.LbIslem.BackColor = System.Drawing.Color.Yellow;
+                F2.LbIslem.ForeColor = System.Drawing.Color.Black;
                 if (Global.DilDosyasi == Global.DilTR)
                     F2.LbIslem.Text = GTerIP + Global.Msj029;
                 if (Global.DilDosyasi == Global.DilEN)

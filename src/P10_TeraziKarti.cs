@@ -362,8 +362,8 @@ namespace DalvoLio
         {
             // Enter moves focus from name to address to active and back to name. Esc closes the
             // dialog with No.
-            if (e.KeyChar == 13) TeraziNo.Focus();
-            if (e.KeyChar == 27) this.DialogResult = DialogResult.No;
+            if (e.KeyChar == (char)Keys.Enter) TeraziNo.Focus();
+            if (e.KeyChar == (char)Keys.Escape) this.DialogResult = DialogResult.No;
         }
 
         private void TeraziAdi_Leave(object sender, System.EventArgs e)
@@ -378,8 +378,8 @@ namespace DalvoLio
 
         private void TeraziNo_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) CbAktifmi.Focus();
-            if (e.KeyChar == 27) this.DialogResult = DialogResult.No;
+            if (e.KeyChar == (char)Keys.Enter) CbAktifmi.Focus();
+            if (e.KeyChar == (char)Keys.Escape) this.DialogResult = DialogResult.No;
         }
 
         private void TeraziNo_Leave(object sender, System.EventArgs e)
@@ -439,8 +439,8 @@ namespace DalvoLio
 
         private void CbAktifmi_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) TeraziAdi.Focus();
-            if (e.KeyChar == 27) this.DialogResult = DialogResult.No;
+            if (e.KeyChar == (char)Keys.Enter) TeraziAdi.Focus();
+            if (e.KeyChar == (char)Keys.Escape) this.DialogResult = DialogResult.No;
         }
 
         private void TeraziAdi_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)

@@ -58,7 +58,7 @@ namespace DalvoLio
         //KEY PRESS---------------------------------------------------------------------------------------------------------
         private void UrunKarti_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)27)
+            if (e.KeyChar == (char)Keys.Escape)
                 BtnKapat_Click(sender, e);
         }
         /// <summary>
@@ -67,59 +67,59 @@ namespace DalvoLio
         /// </summary>
         private void Pb00_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13) Pb01.Focus();
-            if (e.KeyChar == (char)27) BtnKapat_Click(sender, e);
+            if (e.KeyChar == (char)Keys.Enter) Pb01.Focus();
+            if (e.KeyChar == (char)Keys.Escape) BtnKapat_Click(sender, e);
         }
         private void Pb01_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13) Pb04.Focus();
-            if (e.KeyChar == (char)27) BtnKapat_Click(sender, e);
+            if (e.KeyChar == (char)Keys.Enter) Pb04.Focus();
+            if (e.KeyChar == (char)Keys.Escape) BtnKapat_Click(sender, e);
         }
         private void Pb04_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13) Pb05.Focus();
-            if (e.KeyChar == (char)27) BtnKapat_Click(sender, e);
+            if (e.KeyChar == (char)Keys.Enter) Pb05.Focus();
+            if (e.KeyChar == (char)Keys.Escape) BtnKapat_Click(sender, e);
         }
         private void Pb05_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13) Pb06.Focus();
-            if (e.KeyChar == (char)27) BtnKapat_Click(sender, e);
+            if (e.KeyChar == (char)Keys.Enter) Pb06.Focus();
+            if (e.KeyChar == (char)Keys.Escape) BtnKapat_Click(sender, e);
         }
         private void Pb06_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13) Pb07.Focus();
-            if (e.KeyChar == (char)27) BtnKapat_Click(sender, e);
+            if (e.KeyChar == (char)Keys.Enter) Pb07.Focus();
+            if (e.KeyChar == (char)Keys.Escape) BtnKapat_Click(sender, e);
         }
         private void Pb08_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13) Pb09.Focus();
-            if (e.KeyChar == (char)27) BtnKapat_Click(sender, e);
+            if (e.KeyChar == (char)Keys.Enter) Pb09.Focus();
+            if (e.KeyChar == (char)Keys.Escape) BtnKapat_Click(sender, e);
         }
         private void Pb09_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13) Pb11.Focus();
-            if (e.KeyChar == (char)27) BtnKapat_Click(sender, e);
+            if (e.KeyChar == (char)Keys.Enter) Pb11.Focus();
+            if (e.KeyChar == (char)Keys.Escape) BtnKapat_Click(sender, e);
         }
         private void Pb11_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13) Pb15.Focus();
-            if (e.KeyChar == (char)27) BtnKapat_Click(sender, e);
+            if (e.KeyChar == (char)Keys.Enter) Pb15.Focus();
+            if (e.KeyChar == (char)Keys.Escape) BtnKapat_Click(sender, e);
         }
         private void Pb15_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13) Pb35.Focus();
-            if (e.KeyChar == (char)27) BtnKapat_Click(sender, e);
+            if (e.KeyChar == (char)Keys.Enter) Pb35.Focus();
+            if (e.KeyChar == (char)Keys.Escape) BtnKapat_Click(sender, e);
         }
         private void Pb35_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // The Enter chain wraps from the last field back to the first tab and the code
                 // field.
                 tabControl1.SelectedIndex = 0;
                 Pb00.Focus();
             }
-            if (e.KeyChar == (char)27) BtnKapat_Click(sender, e);
+            if (e.KeyChar == (char)Keys.Escape) BtnKapat_Click(sender, e);
         }
         public int VirgulSayisi()
         {
@@ -152,13 +152,13 @@ namespace DalvoLio
             else if (e.KeyChar >= '0' && e.KeyChar <= '9')
                 e.Handled = false;
 
-            else if (e.KeyChar == (char)8)
+            else if (e.KeyChar == (char)Keys.Back)
                 e.Handled = false;
 
-            else if (e.KeyChar == (char)27)
+            else if (e.KeyChar == (char)Keys.Escape)
                 BtnKapat_Click(sender, e);
 
-            else if (e.KeyChar == (char)13)
+            else if (e.KeyChar == (char)Keys.Enter)
             {
                 // Pb08 lives on tabPage2, so that page is selected before focus is moved there.
                 tabControl1.SelectedIndex = 1;

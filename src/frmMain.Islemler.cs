@@ -910,12 +910,10 @@ namespace DalvoLio
             string BarOku = Klasor + "BarExport.txt";
 
             uint addr = MakeHostToDWord(ScalesIpNo.Text.Trim());
-            uint port = 0;           //*-please changed by yourself*-
-            uint protocol = 0;  //*-please changed by yourself*-
             TASSDKDeviceInfo DeviceInfo = new TASSDKDeviceInfo();
             // The lookup is made with port and protocol 0. The task then uses the address, port
             // and protocol the device reported.
-            if (AclasSDK_GetDevicesInfo(addr, port, protocol, ref DeviceInfo))
+            if (AclasSDK_GetDevicesInfo(addr, 0, ASSDK_ProtocolType_None, ref DeviceInfo))
             {
                 System.Windows.Forms.Application.DoEvents();
                 TASSDKOnProgressEvent OnProgress = new TASSDKOnProgressEvent(OnProgressEvent);
@@ -1322,7 +1320,7 @@ namespace DalvoLio
             LbIslem.Visible = true;
             uint addr = MakeHostToDWord(TrzIP);
             TASSDKDeviceInfo DeviceInfo = new TASSDKDeviceInfo();
-            bool Basarili = AclasSDK_GetDevicesInfo(addr, 0, 0, ref DeviceInfo);
+            bool Basarili = AclasSDK_GetDevicesInfo(addr, 0, ASSDK_ProtocolType_None, ref DeviceInfo);
             if (Basarili)
             {
                 LbIslem.BackColor = Color.Khaki;
@@ -1367,7 +1365,7 @@ namespace DalvoLio
             LbIslem.Visible = true;
             uint addr = MakeHostToDWord(TrzIP);
             TASSDKDeviceInfo DeviceInfo = new TASSDKDeviceInfo();
-            bool Basarili = AclasSDK_GetDevicesInfo(addr, 0, 0, ref DeviceInfo);
+            bool Basarili = AclasSDK_GetDevicesInfo(addr, 0, ASSDK_ProtocolType_None, ref DeviceInfo);
             if (Basarili)
             {
                 LbIslem.BackColor = Color.Khaki;
@@ -1510,7 +1508,7 @@ namespace DalvoLio
                 LbIslem.Visible = true;
                 uint addr = MakeHostToDWord(TrzIP);
                 TASSDKDeviceInfo DeviceInfo = new TASSDKDeviceInfo();
-                bool Basarili = AclasSDK_GetDevicesInfo(addr, 0, 0, ref DeviceInfo);
+                bool Basarili = AclasSDK_GetDevicesInfo(addr, 0, ASSDK_ProtocolType_None, ref DeviceInfo);
                 if (Basarili)
                 {
                     TASSDKOnProgressEvent OnProgress = new TASSDKOnProgressEvent(OnProgressEvent);
@@ -1726,7 +1724,7 @@ namespace DalvoLio
             //----------------------
             uint addr = MakeHostToDWord(TrzIP);
             TASSDKDeviceInfo DeviceInfo = new TASSDKDeviceInfo();
-            bool Basarili = AclasSDK_GetDevicesInfo(addr, 0, 0, ref DeviceInfo);
+            bool Basarili = AclasSDK_GetDevicesInfo(addr, 0, ASSDK_ProtocolType_None, ref DeviceInfo);
             if (Basarili)
             {
                 LbIslem.BackColor = Color.Khaki;
@@ -1839,10 +1837,8 @@ namespace DalvoLio
             string LgOku = Klasor + "PluLog.txt";
 
             uint addr = MakeHostToDWord(TrzIpNo);
-            uint port = 0;           //*-please changed by yourself*-
-            uint protocol = 0;  //*-please changed by yourself*-
             TASSDKDeviceInfo DeviceInfo = new TASSDKDeviceInfo();
-            if (AclasSDK_GetDevicesInfo(addr, port, protocol, ref DeviceInfo))
+            if (AclasSDK_GetDevicesInfo(addr, 0, ASSDK_ProtocolType_None, ref DeviceInfo))
             {
                 System.Windows.Forms.Application.DoEvents();
                 TASSDKOnProgressEvent OnProgress = new TASSDKOnProgressEvent(OnProgressEvent);
@@ -2854,7 +2850,7 @@ namespace DalvoLio
                 LbIslem.Visible = true;
                 uint addr = MakeHostToDWord(TrzIP);
                 TASSDKDeviceInfo DeviceInfo = new TASSDKDeviceInfo();
-                bool Basarili = AclasSDK_GetDevicesInfo(addr, 0, 0, ref DeviceInfo);
+                bool Basarili = AclasSDK_GetDevicesInfo(addr, 0, ASSDK_ProtocolType_None, ref DeviceInfo);
                 if (Basarili)
                 {
                     TASSDKOnProgressEvent OnProgress = new TASSDKOnProgressEvent(OnProgressEvent);
@@ -3047,11 +3043,11 @@ namespace DalvoLio
             LogListele();
         }
         /// <summary>
-        /// Key code 27 is Escape, which hides or shows the log like BtnLog.
+        /// Escape hides or shows the log like BtnLog.
         /// </summary>
         private void LvVeri_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 27)
+            if (e.KeyChar == (char)Keys.Escape)
                 BtnLog_Click(sender, e);
         }
 
