@@ -489,24 +489,23 @@ namespace DalvoLio
 
                 Hostip = MakeHostToDWord(TrzIP);
 
-                TASSDKDeviceInfo DeviceInfo_I;
-                DeviceInfo_I = new TASSDKDeviceInfo();
+                TASSDKDeviceInfo DeviceInfo = new TASSDKDeviceInfo();
 
                 // The address is looked up with port 0 and protocol 0. The task then uses the
-                // Addr, Port and ProtocolType that the SDK filled into DeviceInfo_I. A false
+                // Addr, Port and ProtocolType that the SDK filled into DeviceInfo. A false
                 // return, or a task that ends with an error, is reported as Msj031.
-                bool Basarili = AclasSDK_GetDevicesInfo(Hostip, 0, ASSDK_ProtocolType_None, ref DeviceInfo_I);
+                bool Basarili = AclasSDK_GetDevicesInfo(Hostip, 0, ASSDK_ProtocolType_None, ref DeviceInfo);
                 if (Basarili)
                 {
 
-                    TASSDKOnProgressEvent event1 = new TASSDKOnProgressEvent(OnProgressEvent);
+                    TASSDKOnProgressEvent OnProgress = new TASSDKOnProgressEvent(OnProgressEvent);
                     Application.DoEvents();
                     // The task handle goes straight to AclasSDK_WaitForTask, so the status text
                     // below is set only after that call returns.
-                    AclasSDK_WaitForTask(AclasSDK_ExecTaskA(DeviceInfo_I.Addr, DeviceInfo_I.Port, DeviceInfo_I.ProtocolType, ASSDK_ProcType_Down,
-                    ASSDK_DataType_HotKey, FileNameKs, event1, IntPtr.Zero));
-                    // The SDK calls event1 until the task ends, so it is kept alive until then.
-                    GC.KeepAlive(event1);
+                    AclasSDK_WaitForTask(AclasSDK_ExecTaskA(DeviceInfo.Addr, DeviceInfo.Port, DeviceInfo.ProtocolType, ASSDK_ProcType_Down,
+                    ASSDK_DataType_HotKey, FileNameKs, OnProgress, IntPtr.Zero));
+                    // The SDK calls OnProgress until the task ends, so it is kept alive until then.
+                    GC.KeepAlive(OnProgress);
                     Basarili = AclasSDK_GetLastTaskError() == ASSDK_Err_Success;
                 }
                 if (Basarili)
@@ -970,9 +969,9 @@ namespace DalvoLio
             System.IO.StreamReader F;
 
             
-            string FileName2 = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + "\\Hotkey.sbl";
+            string SblDosyasi = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + "\\Hotkey.sbl";
 
-            F = System.IO.File.OpenText(FileName2);
+            F = System.IO.File.OpenText(SblDosyasi);
 
             string s;
 
@@ -995,10 +994,10 @@ namespace DalvoLio
 
                 
 
-            int TxtRows = System.IO.File.ReadLines(FileName2).Count();
-            string Path2 = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + "\\Hotkey.htm";
+            int TxtRows = System.IO.File.ReadLines(SblDosyasi).Count();
+            string HtmDosyasi = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + "\\Hotkey.htm";
 
-            System.IO.FileStream fs = new System.IO.FileStream(Path2, System.IO.FileMode.Create, System.IO.FileAccess.Write);
+            System.IO.FileStream fs = new System.IO.FileStream(HtmDosyasi, System.IO.FileMode.Create, System.IO.FileAccess.Write);
             System.IO.StreamWriter sw = new System.IO.StreamWriter(fs);
 
 
@@ -1009,9 +1008,9 @@ namespace DalvoLio
             fs.Close();
 
 
-            P04_Hotkeyprn Form1 = new P04_Hotkeyprn();
-            Form1.StartPosition = FormStartPosition.CenterParent;
-            Form1.ShowDialog();
+            P04_Hotkeyprn frm1 = new P04_Hotkeyprn();
+            frm1.StartPosition = FormStartPosition.CenterParent;
+            frm1.ShowDialog();
 
         }
 

@@ -201,7 +201,7 @@ namespace DalvoLio
         /// </summary>
         private void HotKey_Olustur(string YTeraziID)
         {
-            string SifreVer;
+            string SqlKomutu;
             string SPlu = "0";
             string SerbestMetin = "";
             YazBaglanti_Ac();
@@ -213,11 +213,11 @@ namespace DalvoLio
             {
                 // The values are positional: scale ID, slot number, "0", empty text. The HotkeyTbl
                 // column order must match.
-                SifreVer = "INSERT INTO HotkeyTbl VALUES('" + YTeraziID + "','" + J.ToString() + "','" + SPlu + "','" + SerbestMetin + "')";
+                SqlKomutu = "INSERT INTO HotkeyTbl VALUES('" + YTeraziID + "','" + J.ToString() + "','" + SPlu + "','" + SerbestMetin + "')";
                 try
                 {
                     cmd2.Parameters.Clear();
-                    cmd2.CommandText = SifreVer;
+                    cmd2.CommandText = SqlKomutu;
                     cmd2.ExecuteNonQuery();
                 }
                 catch (Exception Hata)

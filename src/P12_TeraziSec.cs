@@ -186,14 +186,14 @@ namespace DalvoLio
 
                     // Drops the trailing flag letter and writes it back from the node's check
                     // state, for example "3,17,H" becomes "3,17,E".
-                    string yStr = LbT.Items[Sayac].ToString().Substring(0, LbT.Items[Sayac].ToString().Length - 1);
+                    string Onek = LbT.Items[Sayac].ToString().Substring(0, LbT.Items[Sayac].ToString().Length - 1);
                     if (Tv1.Nodes[i].Nodes[k].Checked)
                     {
-                        LbT.Items[Sayac] = yStr + "E";
+                        LbT.Items[Sayac] = Onek + "E";
                         Global.SecTerSay++;
                     }
                     else
-                        LbT.Items[Sayac] = yStr + "H";
+                        LbT.Items[Sayac] = Onek + "H";
 
                     Sayac++;
                 }
@@ -209,19 +209,19 @@ namespace DalvoLio
         /// Flags are refreshed from the tree before they are read. Row k1 of LbT, LbTerId and
         /// LbTerIp is the same scale.
         /// </summary>
-        private void BtnKaydet_Click(object sender, EventArgs e)
+        private void BtnTamam_Click(object sender, EventArgs e)
         {
             Durum_Kontrolu();
-            frmMain frmMain = (frmMain)Application.OpenForms["frmMain"];
-            frmMain.ChbTeraziID.Items.Clear();
-            frmMain.ChbTeraziIP.Items.Clear();
+            frmMain F1 = (frmMain)Application.OpenForms["frmMain"];
+            F1.ChbTeraziID.Items.Clear();
+            F1.ChbTeraziIP.Items.Clear();
             for (int k1 = 0; k1 < LbT.Items.Count; k1++)
             {
-                string yStr1 = LbT.Items[k1].ToString().Substring((LbT.Items[k1].ToString().Length - 1), 1).Trim();
-                if (yStr1 == "E")
+                string SecimDurumu = LbT.Items[k1].ToString().Substring((LbT.Items[k1].ToString().Length - 1), 1).Trim();
+                if (SecimDurumu == "E")
                 {
-                    frmMain.ChbTeraziID.Items.Add(LbTerId.Items[k1].ToString());
-                    frmMain.ChbTeraziIP.Items.Add(LbTerIp.Items[k1].ToString());
+                    F1.ChbTeraziID.Items.Add(LbTerId.Items[k1].ToString());
+                    F1.ChbTeraziIP.Items.Add(LbTerIp.Items[k1].ToString());
                 }
             }
             // When the dialog is shown with ShowDialog, setting this closes it.
@@ -402,7 +402,7 @@ namespace DalvoLio
             this.BtnTamam.Text = "Tamam";
             this.BtnTamam.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.BtnTamam.UseVisualStyleBackColor = true;
-            this.BtnTamam.Click += new System.EventHandler(this.BtnKaydet_Click);
+            this.BtnTamam.Click += new System.EventHandler(this.BtnTamam_Click);
             // 
             // LbTerId
             // 

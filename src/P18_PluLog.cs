@@ -120,8 +120,8 @@ namespace DalvoLio
             // terazide dosya hiç oluşmaz ve liste boş kalır.
             if (File.Exists(PluLogDosyasi))
                 File.Delete(PluLogDosyasi);
-            frmMain frmMain = (frmMain)Application.OpenForms["frmMain"];
-            frmMain.LogKayit(TerIpNolari[CbTerazi.SelectedIndex]);
+            frmMain F1 = (frmMain)Application.OpenForms["frmMain"];
+            F1.LogKayit(TerIpNolari[CbTerazi.SelectedIndex]);
             PluLog_Listele(PluLogDosyasi);
         }
 

@@ -586,17 +586,17 @@ namespace DalvoLio
             else
             {
                 UrunTiplerini_Al();
-                int kel = 0;
+                int Satir = 0;
                 // Each type takes four consecutive lines: prefix, type text, barcode number, label
                 // number. The four lists stay index-aligned, and the import methods rely on that
                 // when they look up a prefix.
-                for (int kele = 0; kele < UtToplam; kele++)
+                for (int Tip = 0; Tip < UtToplam; Tip++)
                 {
-                    ChbUtOnEk.Items.Add(Rt.Lines[kel]);
-                    ChbUtTipi.Items.Add(Rt.Lines[kel + 1]);
-                    ChbUtBarNo.Items.Add(Rt.Lines[kel + 2]);
-                    ChbUtEtNo.Items.Add(Rt.Lines[kel + 3]);
-                    kel = kel + 4;
+                    ChbUtOnEk.Items.Add(Rt.Lines[Satir]);
+                    ChbUtTipi.Items.Add(Rt.Lines[Satir + 1]);
+                    ChbUtBarNo.Items.Add(Rt.Lines[Satir + 2]);
+                    ChbUtEtNo.Items.Add(Rt.Lines[Satir + 3]);
+                    Satir = Satir + 4;
                 }
             }
         }
@@ -1570,7 +1570,7 @@ namespace DalvoLio
             SqlTxtDosyasi.WriteLine("DepartmentID" + "\t" + "KeyboardID" + "\t" + "ButtonIndex" + "\t" + "ButtonValue" + "\t" + "BackgroundColor" + "\t" + "FontColor" + "\t" + "FontSize" + "\t" + "FontName" + "\t" + "FontStyle" + "\t" + "IsFunKey" + "\t" + "IsShowPLUCode" + "\t");
             //----
             String SqlHKodu;
-            int HikSkSirav = 1;
+            int ButonSirasi = 1;
             SqlKomutu1 = "SELECT * FROM HotkeyTbl Where TeraziID=@TeraziID ORDER BY SiraNo";
             OkuBaglantiAc();
             cmd1.Connection = cnn1;
@@ -1585,8 +1585,8 @@ namespace DalvoLio
                 SqlHKodu = rdr1["HKeyId"].ToString().Trim();
                 // Only ButtonIndex and ButtonValue vary from row to row. The other columns are
                 // fixed.
-                SqlTxtDosyasi.WriteLine("0" + "\t" + "1" + "\t" + HikSkSirav.ToString() + "\t" + SqlHKodu + "\t" + "16777215" + "\t" + "0" + "\t" + "9" + "\t" + "Segoe UI" + "\t" + "0" + "\t" + "0" + "\t" + "0" + "\t");
-                HikSkSirav = HikSkSirav + 1;
+                SqlTxtDosyasi.WriteLine("0" + "\t" + "1" + "\t" + ButonSirasi.ToString() + "\t" + SqlHKodu + "\t" + "16777215" + "\t" + "0" + "\t" + "9" + "\t" + "Segoe UI" + "\t" + "0" + "\t" + "0" + "\t" + "0" + "\t");
+                ButonSirasi = ButonSirasi + 1;
             }
             rdr1.Close();
             cnn1.Close();
@@ -2808,7 +2808,7 @@ namespace DalvoLio
             SqlTxtDosyasi = new StreamWriter(SqlTxtDosya, false, System.Text.Encoding.GetEncoding(1254));
             SqlTxtDosyasi.WriteLine("ID" + "\t" + "ItemCode" + "\t" + "DepartmentID" + "\t" + "GroupID" + "\t" + "Name1" + "\t" + "Name2" + "\t" + "Name3" + "\t" + "Price" + "\t" + "UnitID" + "\t" + "BarcodeType1" + "\t" + "BarcodeType2" + "\t" + "Label1ID" + "\t" + "Label2ID" + "\t" + "ProducedDate" + "\t" + "FreshnessDate" + "\t" + "ValidDate" + "\t" + "PackageType" + "\t" + "PackageWeight" + "\t" + "PackagePrice" + "\t" + "PackageRange" + "\t" + "PackageDays" + "\t" + "PackageHours" + "\t" + "Text1ID" + "\t" + "Text2ID" + "\t" + "Text3ID" + "\t" + "Text4ID" + "\t" + "Text5ID" + "\t" + "Text6ID" + "\t" + "Text7ID" + "\t" + "Text8ID" + "\t" + "DiscountID" + "\t" + "DiscountRate" + "\t" + "HalfDiscount" + "\t" + "QuarterDiscount" + "\t" + "TareID" + "\t" + "TareValue" + "\t" + "IceID" + "\t" + "ICEValue" + "\t" + "OriginID" + "\t" + "TraceabilityID" + "\t" + "LimitPrice" + "\t" + "Tax1" + "\t" + "Tax2" + "\t" + "Tax3" + "\t" + "Tax4" + "\t" + "Flag1" + "\t" + "Flag2" + "\t" + "Flag3" + "\t" + "ProducedDateRule" + "\t" + "FreshnessDateFrom" + "\t" + "ValidDateFrom" + "\t" + "PackageDateFrom" + "\t" + "SpeedCode" + "\t" + "Position1" + "\t" + "SalesCategory" + "\t" + "DiscountBeginTime" + "\t" + "DiscountEndTime" + "\t" + "DiscountPrice" + "\t" + "DiscountFlag" + "\t" + "Message1" + "\t" + "UnitPrintName" + "\t");
             //----
-            String Sql1_Kucuk;
+            String Satir;
             int Say;
             SqlKomutu1 = "SELECT * FROM PLUtbl Where TeraziID=@TeraziID";
             OkuBaglantiAc();
@@ -2821,12 +2821,12 @@ namespace DalvoLio
             //*-------------------------
             while (rdr1.Read())
             {
-                Sql1_Kucuk = "";
+                Satir = "";
                 for (Say = 0; Say < 61; Say++)
                 {
-                    Sql1_Kucuk = Sql1_Kucuk + rdr1[Say + 1].ToString().Trim() + "\t";
+                    Satir = Satir + rdr1[Say + 1].ToString().Trim() + "\t";
                 }
-                SqlTxtDosyasi.WriteLine(Sql1_Kucuk);
+                SqlTxtDosyasi.WriteLine(Satir);
                 Global.PLUSayisi = Global.PLUSayisi + 1;
             }
             rdr1.Close();
