@@ -688,7 +688,7 @@ namespace DalvoLio
                         cnn2.Close();
                         MessageBox.Show(sqlEx2.Message, Global.Msj021);
                         return;
-                    };
+                    }
                     trn2.Commit();
                     cnn2.Close();
                     DialogResult = DialogResult.OK;
@@ -715,7 +715,7 @@ namespace DalvoLio
                     {
                         rdr1.Close();
                         cnn1.Close();
-                        MessageBox.Show(Global.Msj022, Global.Msj021); ;
+                        MessageBox.Show(Global.Msj022, Global.Msj021);
                         Pb00.Focus();
                         return;
                     }
@@ -790,7 +790,7 @@ namespace DalvoLio
                         cnn2.Close();
                         MessageBox.Show(sqlEx2.Message, Global.Msj021);
                         return;
-                    };
+                    }
                     trn2.Commit();
                     cnn2.Close();
 
