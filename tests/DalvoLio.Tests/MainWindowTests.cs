@@ -7,8 +7,8 @@ using Xunit;
 
 namespace DalvoLio.Tests
 {
-    /// <summary>The main window's jobs, run through frmMain's own handlers against stand-in scales.</summary>
-    public class MainJobsTests
+    /// <summary>The main window's commands, run through frmMain's own handlers against stand-in scales.</summary>
+    public class MainWindowTests
     {
         static readonly Encoding Tr = Encoding.GetEncoding(1254);
 
@@ -158,7 +158,7 @@ namespace DalvoLio.Tests
         }
 
         [Fact]
-        public void CountdownRunsTheChosenJobsRestartsAndPauses()
+        public void CountdownRunsTheChosenCommandsRestartsAndPauses()
         {
             Ui.Reset();
             File.WriteAllText(Path.Combine(Ui.Dir, "CusBar.txt"), "ID\r\n1\r\n");
